@@ -2,11 +2,6 @@ namespace WindowsFormsApplication_TalraVio
 {
     partial class FrmMain
     {
-        /// <summary>
-        /// Erforderliche Designervariable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -1,5 +1,3 @@
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

@@ -283,6 +283,13 @@ namespace WindowsFormsApplication_TalraVio.Properties {
             }
         }
         
+        internal static System.Drawing.Icon elvefen {
+            get {
+                object obj = ResourceManager.GetObject("elvefen", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
         internal static System.Drawing.Icon upt {
             get {
                 object obj = ResourceManager.GetObject("upt", resourceCulture);
