@@ -180,6 +180,13 @@ namespace WindowsFormsApplication_TalraVio
         private const ushort cbl_v1_set_read_dly_ms = 100;
         private const ushort nfv_v2_set_read_dly_ms = 200;
 
+        // Cable programmer frames: command codes and reply offsets.
+        private const byte CMD_SEL = 0x50, CMD_SACN = 0xF7, CMD_ENTER = 0xEC, CMD_RESULT = 0x15;
+        private const byte CMD_WREN = 0xED, CMD_DIM = 0xE5, CMD_MODE = 0xEA, CMD_NTCSET = 0xF4;
+        private const byte CMD_SATTIM = 0xEE, CMD_RAMP = 0xF6, CMD_ENTER1 = 0xE0, CMD_LEDF = 0xE1;
+        private const byte PASS_WORD_L = 0x55, PASS_WORD_H = 0xAA;
+        private const int MSG_STA = 2, MSG_DATA0 = 7, MSG_DATA1 = 8, MSG_DATA2 = 9, MSG_DATA3 = 10, MSG_DATA4 = 11, MSG_DATA5 = 12;
+
         /// <summary>
         /// Power limit in watts for the agriculture power checks in bt_Write_Click.
         /// </summary>
