@@ -470,7 +470,7 @@ namespace WindowsFormsApplication_TalraVio
                             // writes below skip these four bytes.
                             tbuf[8] = (byte)(TsDimLev[1] >> 8);
                             tbuf[9] = (byte)(TsDimLev[1]);
-                            tbuf[10] = (byte)(TsDimTim[1] >> 8);
+                            tbuf[10] = (byte)((ushort)TsDimTim[1] >> 8);
                             tbuf[11] = (byte)(TsDimTim[1]);
 
                             if (frmHome.GetDimOFFVisibe() == true)   //跟DOFF有關 , 由UI決定OTP load
@@ -523,23 +523,23 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[pos++] = 255;
                             tbuf[pos++] = (byte)(TsDimLev[0] >> 8);
                             tbuf[pos++] = (byte)(TsDimLev[0]);
-                            tbuf[pos++] = (byte)(TsDimTim[0] >> 8);
+                            tbuf[pos++] = (byte)((ushort)TsDimTim[0] >> 8);
                             tbuf[pos++] = (byte)(TsDimTim[0]);
                             pos++; pos++; pos++; pos++; //tbuf[8]~tbuf[11] already set
 
                             tbuf[pos++] = (byte)(TsDimLev[2] >> 8);
                             tbuf[pos++] = (byte)(TsDimLev[2]);
-                            tbuf[pos++] = (byte)(TsDimTim[2] >> 8);
+                            tbuf[pos++] = (byte)((ushort)TsDimTim[2] >> 8);
                             tbuf[pos++] = (byte)(TsDimTim[2]);
 
                             tbuf[pos++] = (byte)(TsDimLev[3] >> 8);
                             tbuf[pos++] = (byte)(TsDimLev[3]);
-                            tbuf[pos++] = (byte)(TsDimTim[3] >> 8);
+                            tbuf[pos++] = (byte)((ushort)TsDimTim[3] >> 8);
                             tbuf[pos++] = (byte)(TsDimTim[3]);
 
                             tbuf[pos++] = (byte)(TsDimLev[4] >> 8);
                             tbuf[pos++] = (byte)(TsDimLev[4]);
-                            tbuf[pos++] = (byte)(TsDimTim[4] >> 8);
+                            tbuf[pos++] = (byte)((ushort)TsDimTim[4] >> 8);
                             tbuf[pos++] = (byte)(TsDimTim[4]);
 
                             tbuf[pos++] = (byte)(TsDimLev[5] >> 8);

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Xml.Schema;
 
-using OBIDISC4NET_API;
-using RunAsElevated;
 
 namespace WindowsFormsApplication_TalraVio
 {
@@ -24,7 +22,7 @@ namespace WindowsFormsApplication_TalraVio
             tmr_Connect.Stop();
             tmr_nfc_v2_read.Stop();
             tmr_nfc_v2_read.Interval = 200;
-            update_write_Cycle(false);
+            update_write_Cycle(false, null);
             // If the reader is closed or no tag was found, the run is aborted. The state is reset
             // to 0 and the timer is left stopped.
             if (!NFC_V2.IsOpen() || (nfc_v2_found == false))

@@ -8,7 +8,6 @@ using Telerik.WinControls.Docking;
 using Telerik.WinControls.UI;
 using System.Security.Cryptography;
 using System.IO.Ports;
-using X10TD2.X10;
 using System.Windows.Forms.DataVisualization.Charting;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using static System.Net.WebRequestMethods;

@@ -4,12 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 using FEIG;
-using OBID;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Uart_HEX;
 using CheckSum;
-using BuffCopy;
 
 namespace WindowsFormsApplication_TalraVio
 {

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
 using System.Threading;
-using OBIDISC4NET;
 using WindowsFormsApplication_TalraVio.Properties;
 using System.Data.SqlTypes;
 using FEIG;

@@ -7,7 +7,6 @@ using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using System.Security.Policy;
 
-using WindowsFormsApplication_TalraVio.Helpers;
 
 namespace WindowsFormsApplication_TalraVio
 {

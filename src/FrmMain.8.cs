@@ -1,7 +1,3 @@
-using CBL_485;
-using CBL_Base;
-using CBL_CODE;
-using Loadata;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

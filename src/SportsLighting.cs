@@ -1,4 +1,3 @@
-using Obid.SC4xx.OBID_i_scan;
 using System;
 using System.ComponentModel;
 using System.Drawing;
