@@ -22,5 +22,38 @@ namespace Tests
             timer.Tick += (s, e) => { timer.Stop(); timer.Dispose(); action(); };
             form.Shown += (s, e) => timer.Start();
         }
+
+        /// <summary>Pumps the message loop (timers run) until the condition holds or the time is up.</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > until) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        /// <summary>Answers the next dialog of type T that opens, from inside its modal loop.</summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop(); timer.Dispose(); answer(dialog);
+            };
+            timer.Start();
+        }
+
+        public static object Field(object target, string name) =>
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+
+        /// <summary>Calls a non-public method of the form, as its own event wiring would.</summary>
+        public static object Call(object target, string name, params object[] args) =>
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
     }
 }
