@@ -6,10 +6,7 @@ using System.Runtime.Remoting.Messaging;
 using System.Security.Principal;
 using System.Windows.Forms;
 using Telerik.WinControls;
-using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.Layouts;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace WindowsFormsApplication_TalraVio

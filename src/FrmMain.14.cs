@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Timers;
-using Telerik.WinControls.Docking;
 using Telerik.WinControls.UI;
 using System.Security.Cryptography;
 using System.IO.Ports;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using System.Security.Policy;
 
