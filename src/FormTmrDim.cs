@@ -263,13 +263,12 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         public Byte GetPwrOnTime()
         {
-            // Stays 255 when neither the Mid panel nor the Pcnt panel is visible, such as in fixed
-            // mode.
+            // Stays 255 in fixed mode.
             Byte pwrOnTime = 255;
             Double hours = 0;
-            // The mode is read from panel visibility set by Tmr_Chart_Update, not from the radio
-            // buttons.
-            if (pl_Tmr_M.Visible)
+            // The mode is read from the radio buttons: the panels' Visible is false whenever the
+            // page is hidden, and a write from another page would then send 255.
+            if (rBt_M_M.Checked)
             {
                 try
                 {
@@ -286,7 +285,7 @@ namespace WindowsFormsApplication_TalraVio
                     pwrOnTime = (Byte)(hours * 2);
                 }
             }
-            if (pl_Tmr_P.Visible)
+            if (rBt_M_P.Checked)
             {
                 try
                 {

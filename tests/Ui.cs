@@ -11,6 +11,10 @@ namespace Tests
         public static Control Find(Control parent, string name) =>
             parent.Controls.Find(name, true).FirstOrDefault() ?? throw new ArgumentException(name);
 
+        /// <summary>Every control of type T under the parent, at any depth.</summary>
+        public static T[] All<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(All<T>(c))).ToArray();
+
         public static void Click(Control control) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { EventArgs.Empty });
