@@ -112,7 +112,7 @@ namespace WindowsFormsApplication_TalraVio
                                 mname += ((char)brcv[i + 7]).ToString();
                         }
                     }
-                    UI_change_by_ModuleNome_NFC("abcde", 0, Get_Hw_Cfg_Str(b_hw_cfg));
+                    UI_change_by_ModuleNome_NFC(mname ?? "", 0, Get_Hw_Cfg_Str(b_hw_cfg));
                 }
                 else
                 {
