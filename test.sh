@@ -6,10 +6,11 @@ cd "$(dirname "$0")"
 . ./setup.sh
 dotnet build tests/Tests.csproj -nologo -v q -clp:ErrorsOnly
 runner="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
+log=$(mktemp)
 set +e
-with_display mono "$runner" tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none "$@" | tee /tmp/talravio-tests.log
+with_display mono "$runner" tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none "$@" | tee "$log"
 set -e
-line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/talravio-tests.log | tail -n 1)
+line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -n 1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
 total=${total:-0}; errors=${errors:-1}; failed=${failed:-0}; skipped=${skipped:-0}
