@@ -112,10 +112,10 @@ namespace WindowsFormsApplication_TalraVio
                 // forms is visible, frmMultRoad supplies the model and channel data.
                 if (frmHome.Visible)
                 {
-                    // InnerXml parses the assigned string as markup. Model and firmware text must
-                    // therefore be well-formed XML content, or the assignment throws XmlException.
-                    // Numeric strings come out the same as with InnerText.
-                    xnelem_model.InnerXml = frmHome.GetDrvModel();
+                    // InnerXml parses the assigned string as markup. A model read over NFC holds the
+                    // whole tag area (0x00 padding and the checksum byte), so only the name before
+                    // the first 0x00 is written. Numeric strings come out the same as with InnerText.
+                    xnelem_model.InnerXml = frmHome.GetDrvModel().Split('\0')[0];
                     // Single-output home pages always report one channel. The other forms report
                     // their own channel count.
                     xnelem_channel.InnerXml = 1.ToString();
@@ -142,7 +142,7 @@ namespace WindowsFormsApplication_TalraVio
                 else if (frmHomeCV.Visible)
                 {
                     //home
-                    xnelem_model.InnerXml = frmHomeCV.GetDrvModel();
+                    xnelem_model.InnerXml = frmHomeCV.GetDrvModel().Split('\0')[0];
                     xnelem_channel.InnerXml = 1.ToString();
                     xnelem_fw_ver.InnerXml = frmHomeCV.GetFwRevision();
 
@@ -266,7 +266,7 @@ namespace WindowsFormsApplication_TalraVio
                     }
                     else
                     {
-                        xnelem_model.InnerXml = frmMultRoad.GetDrvModel();
+                        xnelem_model.InnerXml = frmMultRoad.GetDrvModel().Split('\0')[0];
                         xnelem_channel.InnerXml = frmMultRoad.GetChn_Qua().ToString();
                         xnelem_fw_ver.InnerXml = frmMultRoad.GetFwRevision();
 
