@@ -242,6 +242,7 @@ namespace WindowsFormsApplication_TalraVio
                 frmSpl.SwtLangEng();
                 frmAgi.SwtLangEng();
                 frmMultRoad_DMX.SwtLangEng();
+                frmDPS.SwtLangEng();
             }
             else
             {
@@ -320,6 +321,7 @@ namespace WindowsFormsApplication_TalraVio
                 frmSpl.SwtLangChs();
                 frmAgi.SwtLangChs();
                 frmMultRoad_DMX.SwtLangChs();
+                frmDPS.SwtLangChs();
             }
 
         }

@@ -201,7 +201,8 @@ namespace WindowsFormsApplication_TalraVio
         private byte CLO_READ_OK = 0;
 
         private byte read_fail_cnt = 0;
-        private bool isChinese = true;
+        // The window starts in English, as its designer captions are.
+        private bool isChinese = false;
 
         public FrmMain()
         {
@@ -364,10 +365,11 @@ namespace WindowsFormsApplication_TalraVio
             XmlElement ecfg = cf.CreateElement("cfg");
             eConfig.AppendChild(ecfg);
 
-            // lang is always saved empty. At the next start an empty lang is not "ENG", so
-            // language_switch runs.
+            // lang keeps the language chosen: at the next start any value other than "ENG" makes
+            // language_switch run, which switches the English window to Chinese.
             XmlElement ecfglang = cf.CreateElement("lang");
             XmlElement ecfgmode = cf.CreateElement("mode");
+            ecfglang.InnerText = isChinese ? "CHS" : "ENG";
 
             ecfg.AppendChild(ecfglang);
             ecfg.AppendChild(ecfgmode);
