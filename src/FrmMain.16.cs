@@ -81,10 +81,11 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         // 打开第一个匹配到的文件
                         string fileToOpen = matchingFiles.First();
-                        Process.Start(new ProcessStartInfo(fileToOpen)
-                        {
-                            UseShellExecute = true
-                        });
+                        // Mono on Linux does not hand a document to its viewer (Process.Start
+                        // throws "Access denied"), so there xdg-open is given the file.
+                        Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                            ? new ProcessStartInfo("xdg-open", "\"" + fileToOpen + "\"") { UseShellExecute = false }
+                            : new ProcessStartInfo(fileToOpen) { UseShellExecute = true });
                         return true;
                     }
                 }
