@@ -196,8 +196,13 @@ namespace Tests
                 Assert.Empty(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, Session).Errors);
                 Func<bool, string> session = switchLanguage =>
                 {
+                    File.Delete(Path.Combine(dir, "caption.txt"));
                     using (var child = Process.Start(new ProcessStartInfo("mono", "Session.exe" + (switchLanguage ? " switch" : "")) { WorkingDirectory = dir, UseShellExecute = false }))
-                        Assert.True(child.WaitForExit(60000));
+                    {
+                        bool ended = child.WaitForExit(60000);
+                        if (!ended) child.Kill();
+                        Assert.True(ended);
+                    }
                     return File.ReadAllText(Path.Combine(dir, "caption.txt"));
                 };
                 Assert.Equal("Load", session(true));
