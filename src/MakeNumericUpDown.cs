@@ -389,7 +389,7 @@ namespace WindowsFormsApplication_TalraVio
             format.LineAlignment = (a & middle) != 0 ? StringAlignment.Center : (a & bottom) != 0 ? StringAlignment.Far : StringAlignment.Near;
             return format;
         }
-        private GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
+        internal static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
         {
             GraphicsPath path = new GraphicsPath();
             int diameter = Math.Min(radius * 2, Math.Min(rect.Width, rect.Height));

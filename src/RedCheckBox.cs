@@ -139,7 +139,7 @@ namespace WindowsFormsApplication_TalraVio
             int alpha = Enabled ? 255 : 128;
             int boxSize = Math.Max(8, Math.Min(Font.Height, Height - borderWidth - 1));
             Rectangle box = new Rectangle(borderWidth / 2 + 1, (Height - boxSize) / 2, boxSize, boxSize);
-            using (GraphicsPath path = CreateRoundedRectanglePath(box, cornerRadius))
+            using (GraphicsPath path = MakeNumericUpDown.CreateRoundedRectanglePath(box, cornerRadius))
             {
                 if (Checked)
                 {
@@ -191,26 +191,6 @@ namespace WindowsFormsApplication_TalraVio
                 pen.LineJoin = LineJoin.Round;
                 g.DrawLines(pen, tick);
             }
-        }
-        private GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
-        {
-            GraphicsPath path = new GraphicsPath();
-            int diameter = Math.Min(radius * 2, Math.Min(rect.Width, rect.Height));
-            if (diameter <= 0)
-            {
-                path.AddRectangle(rect);
-                return path;
-            }
-            Rectangle arc = new Rectangle(rect.Location, new Size(diameter, diameter));
-            path.AddArc(arc, 180, 90);
-            arc.X = rect.Right - diameter;
-            path.AddArc(arc, 270, 90);
-            arc.Y = rect.Bottom - diameter;
-            path.AddArc(arc, 0, 90);
-            arc.X = rect.Left;
-            path.AddArc(arc, 90, 90);
-            path.CloseFigure();
-            return path;
         }
     }
 }
