@@ -65,7 +65,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 NFC_V2.InitComm(comm);
 
-                tBn_OffLine_Save.Visible = false;
+                tBn_OffLine_Save.Visible = true;
 
                 tBtn_Read_CBL_PRG.Visible = false;
                 tBtn_Write_CBL_PRG.Visible = false;

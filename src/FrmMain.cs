@@ -663,6 +663,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     bInform_NFC_Read_Stop = false;
                     bStatus_NFC_Read_In_Process = 1;
+                    read_by_btn = true;
 
                     // Programmer selection order is v2 first, then CPR30 (nfc_v3_selected), then
                     // v1. nfc_v3_selected matters only when nfc_v2_selected is false.
