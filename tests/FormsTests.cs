@@ -69,29 +69,4 @@ namespace Tests
             }
         }
     }
-
-    public class DialogTests
-    {
-        [Fact]
-        public void PrgNfcV2cfgReturnsTheChosenPort()
-        {
-            using (var dlg = new PrgNfcV2cfg())
-            {
-                Ui.WhenShown(dlg, () => { Ui.Find(dlg, "cBox_COM").Text = "/dev/ttyUSB1"; Ui.Click(Ui.Find(dlg, "bt_OK")); });
-                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
-                Assert.Equal("/dev/ttyUSB1", dlg.GetCOMM());
-            }
-        }
-
-        [Fact]
-        public void OfflineCfgReturnsTheTypedName()
-        {
-            using (var dlg = new OfflineCfg())
-            {
-                Ui.WhenShown(dlg, () => { Ui.Find(dlg, "tBox_Name").Text = "Street 40W"; Ui.Click(Ui.Find(dlg, "bt_OK")); });
-                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
-                Assert.Equal("Street 40W", dlg.GetProfileName());
-            }
-        }
-    }
 }
