@@ -16,3 +16,5 @@ with_display() {
   kill $xpid 2>/dev/null; wait $xpid 2>/dev/null
   return $rc
 }
+# Mono's file dialogs open in the Desktop folder and stop on a message box when it is missing.
+mkdir -p "$HOME/Desktop"
