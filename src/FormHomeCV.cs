@@ -88,7 +88,7 @@ namespace WindowsFormsApplication_TalraVio
 
         public void ResetVoutSet(decimal vout)
         {
-            Vout_set.Value = Clamp(Vout_set, vout);
+            Vout_set.Value = vout;
         }
 
         public decimal GetFreqSet()
@@ -98,7 +98,7 @@ namespace WindowsFormsApplication_TalraVio
 
         public void ResetFreqSet(decimal freq)
         {
-            Freq_set.Value = Clamp(Freq_set, freq);
+            Freq_set.Value = freq;
         }
 
         public void SetFreqRead(decimal freq)
@@ -113,7 +113,7 @@ namespace WindowsFormsApplication_TalraVio
 
         public void ResetFadeInSet(decimal fade)
         {
-            FadeIn_set.Value = Clamp(FadeIn_set, fade);
+            FadeIn_set.Value = fade;
         }
 
         public void SetFadeInRead(decimal fade)
@@ -128,7 +128,7 @@ namespace WindowsFormsApplication_TalraVio
 
         public void ResetFadeOuSet(decimal fade)
         {
-            FadeOu_set.Value = Clamp(FadeOu_set, fade);
+            FadeOu_set.Value = fade;
         }
 
         public void SetFadeOuRead(decimal fade)
@@ -143,7 +143,7 @@ namespace WindowsFormsApplication_TalraVio
 
         public void ResetMaxLevSet(decimal lev)
         {
-            MaxLev_set.Value = Clamp(MaxLev_set, lev);
+            MaxLev_set.Value = lev;
         }
 
         public void SetMaxLevRead(decimal lev)
@@ -158,7 +158,7 @@ namespace WindowsFormsApplication_TalraVio
 
         public void ResetMinLevSet(decimal lev)
         {
-            MinLev_set.Value = Clamp(MinLev_set, lev);
+            MinLev_set.Value = lev;
         }
 
         public void SetMinLevRead(decimal lev)
@@ -191,15 +191,6 @@ namespace WindowsFormsApplication_TalraVio
         }
 
         private bool maxMinLevVisible = true;
-
-        // Clamped first, as FormHome.IoutSet does, so a value read from the driver never falls
-        // outside the box.
-        private static decimal Clamp(MakeNumericUpDown box, decimal val)
-        {
-            if (val > box.Maximum) val = box.Maximum;
-            if (val < box.Minimum) val = box.Minimum;
-            return val;
-        }
 
         private static void ShowRead(Label lab, string text)
         {
