@@ -305,7 +305,7 @@ namespace WindowsFormsApplication_TalraVio
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
             // Outside the rounded corners the parent's colour shows, as in MakeTextBox.
             g.Clear(Parent?.BackColor ?? SystemColors.Control);
-            using (GraphicsPath path = CreateRoundedRectanglePath(
+            using (GraphicsPath path = MakeTextBox.CreateRoundedRectanglePath(
                 new Rectangle(borderWidth / 2, borderWidth / 2, Width - borderWidth - 1, Height - borderWidth - 1), cornerRadius))
             {
                 using (Brush brush = new SolidBrush(BackColor))
@@ -388,26 +388,6 @@ namespace WindowsFormsApplication_TalraVio
             format.Alignment = (a & center) != 0 ? StringAlignment.Center : (a & right) != 0 ? StringAlignment.Far : StringAlignment.Near;
             format.LineAlignment = (a & middle) != 0 ? StringAlignment.Center : (a & bottom) != 0 ? StringAlignment.Far : StringAlignment.Near;
             return format;
-        }
-        internal static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
-        {
-            GraphicsPath path = new GraphicsPath();
-            int diameter = Math.Min(radius * 2, Math.Min(rect.Width, rect.Height));
-            if (diameter <= 0)
-            {
-                path.AddRectangle(rect);
-                return path;
-            }
-            Rectangle arc = new Rectangle(rect.Location, new Size(diameter, diameter));
-            path.AddArc(arc, 180, 90);
-            arc.X = rect.Right - diameter;
-            path.AddArc(arc, 270, 90);
-            arc.Y = rect.Bottom - diameter;
-            path.AddArc(arc, 0, 90);
-            arc.X = rect.Left;
-            path.AddArc(arc, 90, 90);
-            path.CloseFigure();
-            return path;
         }
     }
 }

@@ -522,7 +522,7 @@ namespace WindowsFormsApplication_TalraVio
         /// straight edges. A radius of 0 or less, or no width or height left, gives a plain
         /// rectangle.
         /// </summary>
-        private GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
+        internal static GraphicsPath CreateRoundedRectanglePath(Rectangle rect, int radius)
         {
             GraphicsPath path = new GraphicsPath();
             if (radius <= 0)

@@ -139,7 +139,7 @@ namespace WindowsFormsApplication_TalraVio
             int alpha = Enabled ? 255 : 128;
             int boxSize = Math.Max(8, Math.Min(Font.Height, Height - borderWidth - 1));
             Rectangle box = new Rectangle(borderWidth / 2 + 1, (Height - boxSize) / 2, boxSize, boxSize);
-            using (GraphicsPath path = MakeNumericUpDown.CreateRoundedRectanglePath(box, cornerRadius))
+            using (GraphicsPath path = MakeTextBox.CreateRoundedRectanglePath(box, cornerRadius))
             {
                 if (Checked)
                 {
