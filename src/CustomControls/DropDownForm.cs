@@ -260,7 +260,7 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
                     break;
 
                 case Keys.PageUp:
-                    _listBox.SelectedIndex = Math.Max(0, _listBox.SelectedIndex - 5);
+                    _listBox.SelectedIndex = Math.Min(_listBox.Items.Count - 1, Math.Max(0, _listBox.SelectedIndex - 5));
                     e.Handled = true;
                     break;
 
@@ -270,7 +270,7 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
                     break;
 
                 case Keys.Home:
-                    _listBox.SelectedIndex = 0;
+                    _listBox.SelectedIndex = Math.Min(0, _listBox.Items.Count - 1);
                     e.Handled = true;
                     break;
 
