@@ -117,7 +117,18 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
             }
             public void RemoveAt(int index)
             {
+                int selected = _owner.SelectedIndex;
                 _items.RemoveAt(index);
+                // An earlier removal shifts the selection down with its item; removing the selected
+                // item while later items remain clears the selection.
+                if (index < selected)
+                {
+                    _owner.SelectedIndex = selected - 1;
+                }
+                else if (index == selected && selected < _items.Count)
+                {
+                    _owner.SelectedIndex = -1;
+                }
                 // Only a selection that now lies past the end is pulled back. Removing the last
                 // remaining item gives Count - 1 = -1, which clears the selection.
                 if (_owner.SelectedIndex >= _items.Count)
@@ -502,6 +513,17 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
                     }
                     break;
             }
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Up:
+                case Keys.Down:
+                    return true;
+            }
+            return base.IsInputKey(keyData);
         }
 
         protected override void OnGotFocus(EventArgs e)
