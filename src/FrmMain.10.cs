@@ -761,7 +761,7 @@ namespace WindowsFormsApplication_TalraVio
                             u8_temp += NFC_V1.g_aryAnswer[6];
                             if (u8_temp == NFC_V1.g_aryAnswer[7])
                             {
-                                u16_Hours_Mul = 0;
+                                u16_Hours_Mul = NFC_V1.ReadWordFromBuffer(4);
                             }
                             // The hours shown are the larger of the two record values.
                             if (u16_Hours > u16_Hours_Mul)
