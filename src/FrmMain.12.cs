@@ -497,6 +497,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (bStatus_NFC_Read_In_Process == 8)
             {
+                CLO_READ_OK = 0;
                 if (NFC_V2.Read() == true)
                 {
                     if (CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0, 32) == 0)
