@@ -731,11 +731,10 @@ namespace WindowsFormsApplication_TalraVio
                             if (frmHome.Visible == true)
                             {
                                 frmHome.Set_Ioutlab(vuout);
-                                bStatus_NFC_Write_In_Process++;
                             }
                             else if (frmMultRoad.Visible == true)
                             {
-                                bStatus_NFC_Write_In_Process++;
+                                // The step moves on below.
                             }
                             else
                             {
@@ -743,7 +742,7 @@ namespace WindowsFormsApplication_TalraVio
                                 frmHomeCV.SetFreqRead(dec2);
                                 frmHomeCV.SetFadeInRead(dec3);
                                 frmHomeCV.SetFadeOuRead(dec4);
-                                bStatus_NFC_Write_In_Process = 17;
+                                bStatus_NFC_Write_In_Process = 16;
                             }
                         }
                         read_fail_cnt = 0;
