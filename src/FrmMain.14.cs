@@ -961,16 +961,15 @@ namespace WindowsFormsApplication_TalraVio
 
             else if (26 == bStatus_NFC_Write_In_Process)
             {
-                // Marks success, resets the reader and raises the stop flag. The tick 1 ms later
-                // goes through the stop branch, which sets state 0, calls set_ok_flag(false),
-                // shows str_Wait and re-enables the button.
+                // Marks success, resets the reader and raises the stop flag. It then sets state 0
+                // and re-enables the button here, without restarting the timer, so the OK flag
+                // stays set.
                 set_ok_flag(true);
                 NFC_V2.reset();
                 bInform_NFC_Write_Stop = true;
                 update_status_lab(str_Sync_End);
-                bStatus_NFC_Write_In_Process = 1;
-                tmr_nfc_v2_offline_save.Interval = 1;
-                tmr_nfc_v2_offline_save.Start();
+                bStatus_NFC_Write_In_Process = 0;
+                change_EnableSTA_Button(true);
             }
         }
     }
