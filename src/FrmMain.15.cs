@@ -160,7 +160,7 @@ namespace WindowsFormsApplication_TalraVio
                         // branches therefore follow the page chosen for the tag just read, not the
                         // page shown before it.
                         UI_change_by_ModuleNome_NFC(ModelRead, HW_Rev_Read, Get_Hw_Cfg_Str(b_hw_cfg));
-                        if (!ModelRead.Contains(nfc_software_Ver))
+                        if ((nfc_software_Ver == null) || !ModelRead.Contains(nfc_software_Ver))
                         {
                             tBn_Home_Click(null, null);
                         }
