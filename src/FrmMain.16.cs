@@ -175,6 +175,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 b_hw_cfg = 0;
                 b_ntc_cfg = 0;
+                nfc_v2_read_fail = false;
                 if (NFC_V2.Read())
                 {
                     // A checksum of zero over the first 32 bytes marks a good read. Otherwise
