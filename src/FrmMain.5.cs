@@ -1025,6 +1025,15 @@ namespace WindowsFormsApplication_TalraVio
 
                             nfc_v2_found = true;
                         }
+                        else
+                        {
+                            // No reply: show the error and send the query again on the next tick.
+                            update_status_lab(str_Err3, Color.Red);
+                            bStatus_Connect_In_Process--;
+
+                            tmr_Connect.Interval = 1000;
+                            tmr_Connect.Start();
+                        }
                     }
                 }
                 else
