@@ -354,7 +354,7 @@ namespace WindowsFormsApplication_TalraVio
                             // Passing a name only needs the reported name to contain the expected
                             // model, so a longer reported name still matches. The sequence carries
                             // on to step 11 either way.
-                            if (model_name == null || !str.Contains(model_name))
+                            if (model_name == null || str == null || !str.Contains(model_name))
                             {
                                 //Model error, go to read page 
                                 tBn_Home_Click(null, null);
