@@ -591,10 +591,10 @@ namespace WindowsFormsApplication_TalraVio
                 }
 
                 double lowLevel = frmHome.GetDimOff_L();
-                // Levels go to the device as hundredths cut to an integer, so 1.5 is sent as 150,
+                // Levels go to the device as hundredths rounded to an integer, so 1.5 is sent as 150,
                 // low byte first.
                 lowLevel *= 100;
-                uint temp_ll = (uint)lowLevel;
+                uint temp_ll = (uint)Math.Round(lowLevel);
 
                 byte[] low_level = new byte[] { 0x55, 0x09, (byte)'P', 0xff, 0xff, 0xff, 0xE5, 0xff, 0xff, 0xff,
                                                         0xff
@@ -646,7 +646,7 @@ namespace WindowsFormsApplication_TalraVio
                     frmHome.SetDimOff_H(heighLevel / 100);
                 }
 
-                uint temp_hl = (uint)heighLevel;
+                uint temp_hl = (uint)Math.Round(heighLevel);
 
                 byte[] high_level = new byte[] { 0x55, 0x09, (byte)'P', 0xff, 0xff, 0xff, 0xE5, 0xff, 0xff, 0xff,
                                                         0xff
