@@ -228,6 +228,11 @@ namespace WindowsFormsApplication_TalraVio
             get => 0;
             set { }
         }
+        protected override bool IsInputKey(Keys keyData)
+        {
+            if (keyData == Keys.Left || keyData == Keys.Right) return true;
+            return base.IsInputKey(keyData);
+        }
         /// <summary>
         /// Handles editing and navigation keys. Read-only blocks caret movement as well as edits.
         /// </summary>
@@ -472,7 +477,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 string textBeforeCursor = text.Substring(0, Math.Min(selectionStart, text.Length));
                 StringFormat format = new StringFormat();
-                format.FormatFlags = StringFormatFlags.NoWrap;
+                format.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.MeasureTrailingSpaces;
                 // An unbounded width with NoWrap measures the prefix on one line. The float width
                 // is truncated to whole pixels.
                 SizeF textSize = g.MeasureString(textBeforeCursor, Font, int.MaxValue, format);
