@@ -293,10 +293,10 @@ namespace WindowsFormsApplication_TalraVio
                             }
                             else
                             {
-                                // The casts truncate the scaled doubles; the high limit goes to
+                                // The scaled doubles are rounded; the high limit goes to
                                 // bytes 8-9 and the low to bytes 10-11, big-endian.
-                                ushort tmp_outmax = (ushort)dimoff_h;
-                                ushort tmp_outmin = (ushort)dimoff_l;
+                                ushort tmp_outmax = (ushort)Math.Round(dimoff_h);
+                                ushort tmp_outmin = (ushort)Math.Round(dimoff_l);
 
                                 //只比較ALL Output Low限制跟High限制 
                                 bool is_over_limit = false;
@@ -504,8 +504,8 @@ namespace WindowsFormsApplication_TalraVio
                                     UInt16 tmp_dimoffl;
                                     UInt16 tmp_dimoffh;
 
-                                    tmp_dimoffl = (UInt16)((UInt16)dimoff_l | 0xA000);
-                                    tmp_dimoffh = (UInt16)((UInt16)dimoff_h | 0xA000);
+                                    tmp_dimoffl = (UInt16)((UInt16)Math.Round(dimoff_l) | 0xA000);
+                                    tmp_dimoffh = (UInt16)((UInt16)Math.Round(dimoff_h) | 0xA000);
 
 
                                     tbuf[8] = (byte)(tmp_dimoffh >> 8);

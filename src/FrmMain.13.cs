@@ -341,8 +341,8 @@ namespace WindowsFormsApplication_TalraVio
 
                                 if (frmHome.GetDimOFFVisibe())
                                 {
-                                    ushort ui_dim_on_H = (ushort)f2;
-                                    ushort ui_dim_off_L = (ushort)f1;
+                                    ushort ui_dim_on_H = (ushort)Math.Round(f2);
+                                    ushort ui_dim_off_L = (ushort)Math.Round(f1);
 
                                     //copy before write;
                                     for (byte i = 0; i < tbuf.Length; i++)
@@ -560,8 +560,8 @@ namespace WindowsFormsApplication_TalraVio
                                     {
                                         if (f1 > 4095) f1 = 4095;
                                         if (f2 > 4095) f2 = 4095;
-                                        ushort ui_DimOFF_H2 = (ushort)f2;
-                                        ushort ui_DimOFF_L2 = (ushort)f1;
+                                        ushort ui_DimOFF_H2 = (ushort)Math.Round(f2);
+                                        ushort ui_DimOFF_L2 = (ushort)Math.Round(f1);
                                         ui_DimOFF_H2 = (ushort)(ui_DimOFF_H2 | 0xa000);
                                         ui_DimOFF_L2 = (ushort)(ui_DimOFF_L2 | 0xa000);
                                         tbuf[8] = (byte)(ui_DimOFF_H2 >> 8);

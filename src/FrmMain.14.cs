@@ -94,9 +94,9 @@ namespace WindowsFormsApplication_TalraVio
                         H = L + 20;
                         frmHome.SetDimOff_H(H / 100);
                     }
-                    // The casts truncate toward zero, so any fraction of a hundredth is dropped.
-                    ushort DimOffHigh = (ushort)H;
-                    ushort DimOffLow = (ushort)L;
+                    // The thresholds are rounded to whole hundredths.
+                    ushort DimOffHigh = (ushort)Math.Round(H);
+                    ushort DimOffLow = (ushort)Math.Round(L);
 
                     tbuf[0] = (byte)(DimOffHigh >> 8);
                     tbuf[1] = (byte)DimOffHigh;

@@ -316,10 +316,10 @@ namespace WindowsFormsApplication_TalraVio
                 }
 
                 double chdim = frmHome.GetDimOff_L();
-                // Form values are scaled by 100 and truncated by the uint cast, not rounded, so
-                // 0.25 becomes 25 and is sent as 0x19, 0x00. Byte 7 selects the entry: 1 for the
-                // lower limit here, 2 for the upper limit in state 13.
-                chdim *= 100;
+                // Form values are scaled by 100 and rounded to a whole number, so 0.25 becomes
+                // 25 and is sent as 0x19, 0x00. Byte 7 selects the entry: 1 for the lower limit
+                // here, 2 for the upper limit in state 13.
+                chdim = Math.Round(chdim * 100);
 
                 byte[] send_buf = { 0x55, 0x09, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_DIM, 0xFF, 0xFF, 0xFF, 0xFF };
 
@@ -368,8 +368,8 @@ namespace WindowsFormsApplication_TalraVio
                 double chdim = frmHome.GetDimOff_L();
                 double chdim2 = frmHome.GetDimOff_H();
 
-                chdim *= 100;
-                chdim2 *= 100;
+                chdim = Math.Round(chdim * 100);
+                chdim2 = Math.Round(chdim2 * 100);
 
                 // Keeps the upper limit at least 20 scaled units (0.2 in form units) above the
                 // lower one and writes any raised value back to frmHome. For example, lower 0.25
@@ -1754,9 +1754,9 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // States 67–71 send the dimming-off settings for the multi-channel path. They
                 // always read frmAgi, including when frmSpl supplied the currents above. The ×100
-                // scaling and truncation are the same as in state 11.
+                // scaling and rounding are the same as in state 11.
                 double chdim = frmAgi.GetDimOff_L();
-                chdim *= 100;
+                chdim = Math.Round(chdim * 100);
 
                 byte[] send_buf = { 0x55, 0x09, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_DIM, 0x01, 0xFF, 0xFF, 0xFF };
                 send_buf[8] = (byte)(uint)chdim;
@@ -1796,8 +1796,8 @@ namespace WindowsFormsApplication_TalraVio
                 double chdim = frmAgi.GetDimOff_L();
                 double chdim2 = frmAgi.GetDimOff_H();
 
-                chdim *= 100;
-                chdim2 *= 100;
+                chdim = Math.Round(chdim * 100);
+                chdim2 = Math.Round(chdim2 * 100);
 
                 // Same rule as state 13: the upper limit is raised to at least lower + 20 and
                 // written back to frmAgi.
