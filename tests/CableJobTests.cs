@@ -188,6 +188,11 @@ namespace Tests
                 Assert.Equal(ReadOk, Finish(main, "tBtn_Read"));
                 Assert.Equal((900m, 0.5m), (Num(home, "Iout_set"), Num(home, "dim_volt_Lo")));
                 Assert.True(Checked(home, "rBt_Dim_PWM"));
+
+                // 0.29 is 28.999... hundredths as a double: it must still go out, and verify, as 29.
+                SetNum(home, "dim_volt_Lo", 0.29m);
+                Assert.Equal(WriteOk, Finish(main, "tBtn_Write"));
+                Assert.Equal("1D-00-64-00-FF-FF", Reg("E5"));
             }
             finally { MainWindow.Retire(main); }
         }

@@ -107,6 +107,18 @@ namespace Tests
             finally { MainWindow.Retire(main); }
         }
 
+        // A Gen2 port that gives no reply (here none was named) is reported, not shown as a programmer.
+        [Fact]
+        public void AGen2ProgrammerThatDoesNotAnswerIsReported()
+        {
+            var main = MainWindow.Open(MainWindow.Gen2, comPort: "");
+            try
+            {
+                WaitStatus(main, "Error, no Gen2 NFC programmer detected or wrong COM port selected");
+            }
+            finally { MainWindow.Retire(main); }
+        }
+
         [Theory]
         [InlineData(MainWindow.Gen1)]
         [InlineData(MainWindow.Gen2)]
@@ -278,6 +290,7 @@ namespace Tests
                 Press(main, "tBn_OffLine_Save");
                 WaitIdle(main);
 
+                Assert.Equal("Sync profile OK", MainWindow.Status(main));
                 Assert.Equal("Night-1", SimulatedDriver.OfflineName);
                 Assert.True(SimulatedDriver.OfflineSaved);
                 Assert.Equal("00-64-00-46", BitConverter.ToString(SimulatedDriver.OfflineBlocks[18]));
