@@ -8,9 +8,10 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The cable jobs (FrmMain.5/.6/.8), driven from the toolbar on the seeded driver. The
-    /// stand-in answers each frame at once, so Run sets the cable timers to 1 ms instead of the
-    /// 100 ms per frame (1800 ms before the verify read) the code waits for a real programmer.
+    /// The cable jobs (FrmMain.ProgrammerAndModel, .CableRead and .CableWrite), driven from the
+    /// toolbar on the seeded driver. The stand-in answers each frame at once, so Run sets the cable
+    /// timers to 1 ms instead of the 100 ms per frame (1800 ms before the verify read) the code
+    /// waits for a real programmer.
     /// </summary>
     public class CableJobTests
     {

@@ -10,7 +10,7 @@ namespace Tests
 {
     public class FormHelp2Tests
     {
-        // FrmMain.5.cs maps OK to Gen1, Yes to Gen2, No to the cable and Abort to CPR30.
+        // FrmMain.ProgrammerAndModel.cs maps OK to Gen1, Yes to Gen2, No to the cable and Abort to CPR30.
         [Theory]
         [InlineData("pBox_NFC_v1", DialogResult.OK)]
         [InlineData("pBox_NFC_v2", DialogResult.Yes)]
