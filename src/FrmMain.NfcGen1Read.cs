@@ -730,7 +730,7 @@ namespace WindowsFormsApplication_TalraVio
                     if (null != NFC_V1.g_aryAnswer &&
                         NFC_V1.g_aryAnswer.Length >= 7)
                     {
-                        string u8_buff = null;
+                        string total_hr_str = null;
                         UInt16 u16_Hours = 0;
                         UInt16 u16_Hours_Mul = 0;
                         byte u8_temp = 0;
@@ -742,7 +742,7 @@ namespace WindowsFormsApplication_TalraVio
                             0xFF == NFC_V1.ReadByteFromBuffer(2) &&
                             0xFF == NFC_V1.ReadByteFromBuffer(3))
                         {//欄位初始化
-                            u8_buff = "0 " + str_Hours;
+                            total_hr_str = "0 " + str_Hours;
                         }
                         else
                         {
@@ -765,12 +765,12 @@ namespace WindowsFormsApplication_TalraVio
                             }
                             // The hours shown are the larger of the two record values.
                             if (u16_Hours > u16_Hours_Mul)
-                                u8_buff = u16_Hours.ToString();
+                                total_hr_str = u16_Hours.ToString();
                             else
-                                u8_buff = u16_Hours_Mul.ToString();
-                            u8_buff += " " + str_Hours;
+                                total_hr_str = u16_Hours_Mul.ToString();
+                            total_hr_str += " " + str_Hours;
                         }
-                        frmCLO.SetTotalHours(u8_buff);
+                        frmCLO.SetTotalHours(total_hr_str);
                         //Optioncode5
                         decimal u8_read; u8_read = 0;
                         // An untouched first half (FF FF) with a matching byte 6 and byte 7 gives
@@ -867,15 +867,15 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         if (0x00 == CrcCheck.GetChecksum(NFC_V1.g_aryAnswer, 0, 32))
                         {
-                            UInt64 u16_CopyCode = 0;
+                            UInt64 gtin_num = 0;
 
                             // Multi-byte fields in this block are built most significant byte
                             // first, independent of ReadWordFromBuffer. Bytes 0x01 0x2C give 300.
                             // Bytes 6..13 fill all 64 bits of IDNumber.
                             for (byte x = 0; x < 6; x++)
                             {
-                                u16_CopyCode <<= 8;
-                                u16_CopyCode |= NFC_V1.ReadByteFromBuffer(x);
+                                gtin_num <<= 8;
+                                gtin_num |= NFC_V1.ReadByteFromBuffer(x);
                             }
 
                             UInt64 IDNumber = 0;
@@ -931,7 +931,7 @@ namespace WindowsFormsApplication_TalraVio
 
                             byte u8_CRI = NFC_V1.ReadByteFromBuffer(29);
 
-                            frmLumInfo.Show_GTIN(u16_CopyCode);
+                            frmLumInfo.Show_GTIN(gtin_num);
                             frmLumInfo.Show_ID_Number(IDNumber);
                             frmLumInfo.Show_Rated_Life(u8_Max_Life);
                             frmLumInfo.Show_Rated_Temp(u8_Rated_Temp);

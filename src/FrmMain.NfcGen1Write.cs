@@ -164,7 +164,7 @@ namespace WindowsFormsApplication_TalraVio
                         // home through tBn_Home_Click.
                         if ((current_module_name==null) || (strPlatform.Contains(current_module_name) == false))
                         {
-                            tBn_Home_Click(null, (EventArgs)null);
+                            tBn_Home_Click(null, null);
                         }
                         // frmHomeCV is tested after the UI change above, so a CV layout skips
                         // states 4 and 5 for block 16 and goes straight to block 32.
@@ -270,23 +270,23 @@ namespace WindowsFormsApplication_TalraVio
                             // here.
                             if (frmMultRoad.Visible == true)  //for multi road read back and set
                             {
-                                UInt16 out_range_min;
                                 UInt16 out_range_max;
-                                out_range_min = NFC_V1.ReadWordFromBuffer(0);
-                                out_range_max = NFC_V1.ReadWordFromBuffer(2);
-                                frmMultRoad.SetSubIoutRang(1, out_range_min, out_range_max);
+                                UInt16 out_range_min;
+                                out_range_max = NFC_V1.ReadWordFromBuffer(0);
+                                out_range_min = NFC_V1.ReadWordFromBuffer(2);
+                                frmMultRoad.SetSubIoutRang(1, out_range_max, out_range_min);
 
-                                out_range_min = NFC_V1.ReadWordFromBuffer(4);
-                                out_range_max = NFC_V1.ReadWordFromBuffer(6);
-                                frmMultRoad.SetSubIoutRang(2, out_range_min, out_range_max);
+                                out_range_max = NFC_V1.ReadWordFromBuffer(4);
+                                out_range_min = NFC_V1.ReadWordFromBuffer(6);
+                                frmMultRoad.SetSubIoutRang(2, out_range_max, out_range_min);
 
-                                out_range_min = NFC_V1.ReadWordFromBuffer(12);
-                                out_range_max = NFC_V1.ReadWordFromBuffer(14);
-                                frmMultRoad.SetSubIoutRang(3, out_range_min, out_range_max);
+                                out_range_max = NFC_V1.ReadWordFromBuffer(12);
+                                out_range_min = NFC_V1.ReadWordFromBuffer(14);
+                                frmMultRoad.SetSubIoutRang(3, out_range_max, out_range_min);
 
-                                out_range_min = NFC_V1.ReadWordFromBuffer(16);
-                                out_range_max = NFC_V1.ReadWordFromBuffer(18);
-                                frmMultRoad.SetSubIoutRang(4, out_range_min, out_range_max);
+                                out_range_max = NFC_V1.ReadWordFromBuffer(16);
+                                out_range_min = NFC_V1.ReadWordFromBuffer(18);
+                                frmMultRoad.SetSubIoutRang(4, out_range_max, out_range_min);
 
                                 bStatus_NFC_Write_In_Process++;   //jump 6
                                 read_retry_times = 3;
@@ -299,7 +299,7 @@ namespace WindowsFormsApplication_TalraVio
                                 ushort tmp_outmin = (ushort)Math.Round(dimoff_l);
 
                                 //只比較ALL Output Low限制跟High限制 
-                                bool is_over_limit = false;
+                                bool b_need_write = false;
                                 // tbuf starts as a copy of the tag block, so only bytes 8 to 11
                                 // and the checksum change.
                                 for (byte i = 0; i < tbuf.Length; i++)
@@ -318,11 +318,11 @@ namespace WindowsFormsApplication_TalraVio
                                 {
                                     if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                                     {
-                                        is_over_limit = true;
+                                        b_need_write = true;
                                         break;
                                     }
                                 }
-                                if (is_over_limit == true)
+                                if (b_need_write == true)
                                 {
                                     // Bytes 8 to 31 go out from address 18. With 4 bytes per
                                     // address, which matches the 8-address spacing of the 32-byte
@@ -405,7 +405,7 @@ namespace WindowsFormsApplication_TalraVio
                 // In mode 11 the mode byte becomes frmTmr's mode and its schedule is loaded into
                 // TsDimLev, TsDimTim and TsSlewRate. In any other mode those fields keep what an
                 // earlier tick left in them, and the non-DMX layout still writes them.
-                if (tmp_dimmode == (int)11)
+                if (tmp_dimmode == 11)
                 {
                     tmp_dimmode = frmTmr.GetModeNFC();
                     frmTmr.GetConfig(tmp_dimmode, ref TsDimLev, ref TsDimTim, ref TsSlewRate);
@@ -416,7 +416,7 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         double tmp_new_lev;
                         tmp_new_lev = TsDimLev[i];
-                        tmp_new_lev *= (double)1024.0;
+                        tmp_new_lev *= 1024.0;
                         tmp_new_lev /= (double)100;
                         TsDimLev[i] = (UInt16)(tmp_new_lev);
 
@@ -424,7 +424,7 @@ namespace WindowsFormsApplication_TalraVio
 
                     // In mode 14 the first five times are divided by 100 and truncated, so 1250
                     // becomes 12.
-                    if (tmp_dimmode == (int)14)
+                    if (tmp_dimmode == 14)
                     {
                         for (byte i = 0; i < 5; i++)
                         {
@@ -548,7 +548,7 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[pos++] = (byte)(TsSlewRate);
                             if (tmp_dimmode == (byte)15)
                             {
-                                tbuf[pos++] = (byte)tmp_tmr_mn;
+                                tbuf[pos++] = tmp_tmr_mn;
                             }
                         }
 
@@ -605,7 +605,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[pos++] = (byte)(tmp_multiout1_set >> 8);
                         tbuf[pos++] = (byte)(tmp_multiout1_set);
                         tbuf[pos++] = 255;
-                        tbuf[pos++] = (byte)(tmp_multi_delay);
+                        tbuf[pos++] = tmp_multi_delay;
 
                         tbuf[pos++] = (byte)(tmp_multi_dmxaddr >> 8);
                         tbuf[pos++] = (byte)(tmp_multi_dmxaddr);
@@ -616,17 +616,17 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[pos++] = (byte)(tmp_multiout4_set >> 8);
                         tbuf[pos++] = (byte)(tmp_multiout4_set);
 
-                        tbuf[pos++] = (byte)(tmp_multi_dmx_minlev);
-                        tbuf[pos++] = (byte)(tmp_multi_mc_mode);
-                        tbuf[pos++] = (byte)(tmp_multi_dimcurv);
-                        tbuf[pos++] = (byte)(tmp_multi_fail_mode);
+                        tbuf[pos++] = tmp_multi_dmx_minlev;
+                        tbuf[pos++] = tmp_multi_mc_mode;
+                        tbuf[pos++] = tmp_multi_dimcurv;
+                        tbuf[pos++] = tmp_multi_fail_mode;
 
                         tbuf[pos++] = 255; tbuf[pos++] = 255; tbuf[pos++] = 255; tbuf[pos++] = 255; //<tbuf[16~19]
 
-                        tbuf[pos++] = (byte)(tmp_multi_fail_lev1);
-                        tbuf[pos++] = (byte)(tmp_multi_fail_lev2);
-                        tbuf[pos++] = (byte)(tmp_multi_fail_lev3);
-                        tbuf[pos++] = (byte)(tmp_multi_fail_lev4);
+                        tbuf[pos++] = tmp_multi_fail_lev1;
+                        tbuf[pos++] = tmp_multi_fail_lev2;
+                        tbuf[pos++] = tmp_multi_fail_lev3;
+                        tbuf[pos++] = tmp_multi_fail_lev4;
                         tbuf[pos++] = (byte)(tmp_multi_failtime >> 8);
                         tbuf[pos++] = (byte)(tmp_multi_failtime);
 
@@ -671,18 +671,17 @@ namespace WindowsFormsApplication_TalraVio
                         #endregion
                     }
 
-                    // Any difference across the 32 bytes rewrites the whole block; is_over_limit
-                    // only means the block differs.
-                    bool is_over_limit = false;
+                    // Any difference across the 32 bytes rewrites the whole block.
+                    bool b_need_write = false;
                     for (byte i = 0; i < tbuf.Length; i++)
                     {
                         if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                         {
-                            is_over_limit = true;
+                            b_need_write = true;
                             break;
                         }
                     }
-                    if (is_over_limit)
+                    if (b_need_write)
                     {
                         NFC_V1.WriteBlock(32, tbuf);
                         write_operation = true;
@@ -706,7 +705,7 @@ namespace WindowsFormsApplication_TalraVio
                             frmHomeCV.SetFreqRead(tmp_freqset);
                             frmHomeCV.SetFadeInRead(tmp_fadeinset);
                             frmHomeCV.SetFadeOuRead(tmp_fadeouset);
-                            bStatus_NFC_Write_In_Process = (int)13;
+                            bStatus_NFC_Write_In_Process = 13;
                         }
                     }
                     update_status_lab(str_WriteInProgreess);
@@ -734,7 +733,7 @@ namespace WindowsFormsApplication_TalraVio
                 byte ntc_hyst = 0xFF;
                 // A status of 0xFF leaves every value at its 0xFF default, so the block goes out
                 // as all 0xFF apart from the checksum; any other status enables the settings.
-                byte ntc_sta = (byte)(frmOTP.GetNTCena(cur_is_multiroad));
+                byte ntc_sta = frmOTP.GetNTCena(cur_is_multiroad);
                 if (ntc_sta < 0xFF)
                 {
                     frmOTP.GetConfig(ref ntc_cfg_max, ref ntc_cfg_mdl, ref ntc_hyst, ref ntc_cfg_min);
@@ -766,17 +765,17 @@ namespace WindowsFormsApplication_TalraVio
                         // Each ADC value is rescaled so 330 maps to 1024 and truncated: 165 gives
                         // 512.
                         tmp_dbl = (double)adc_for_max;
-                        tmp_dbl *= (double)1024.0;
+                        tmp_dbl *= 1024.0;
                         tmp_dbl /= (double)330;
                         ntc_val_inf = (ushort)tmp_dbl;
 
                         tmp_dbl = (double)adc_for_mdl;
-                        tmp_dbl *= (double)1024.0;
+                        tmp_dbl *= 1024.0;
                         tmp_dbl /= (double)330;
                         ntc_val_max = (ushort)tmp_dbl;
 
                         tmp_dbl = (double)adc_for_min;
-                        tmp_dbl *= (double)1024.0;
+                        tmp_dbl *= 1024.0;
                         tmp_dbl /= (double)330;
                         ntc_val_min = (ushort)tmp_dbl;
                     }
@@ -829,16 +828,16 @@ namespace WindowsFormsApplication_TalraVio
 
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                    bool is_over_limit = false;
+                    bool b_need_write = false;
                     for (byte i = 0; i < tbuf.Length; i++)
                     {
                         if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                         {
-                            is_over_limit = true;
+                            b_need_write = true;
                             break;
                         }
                     }
-                    if (is_over_limit == true)
+                    if (b_need_write == true)
                     {
                         NFC_V1.WriteBlock(40, tbuf);
                         write_operation = true;
@@ -857,7 +856,7 @@ namespace WindowsFormsApplication_TalraVio
                 tmr_nfc_Write.Start();
 
             }
-            else if ((int)8 == bStatus_NFC_Write_In_Process)
+            else if (8 == bStatus_NFC_Write_In_Process)
             {
                 bool tmp_clo_ena = frmCLO.GetCLOEna();
                 if (tmp_clo_ena == true)
@@ -908,18 +907,18 @@ namespace WindowsFormsApplication_TalraVio
 
                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                    bool is_over_limit = false;
+                    bool b_need_write = false;
                     for (byte i = 0; i < tbuf.Length; i++)
                     {
                         if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                         {
-                            is_over_limit = true;
+                            b_need_write = true;
                             break;
                         }
 
                     }
 
-                    if (is_over_limit == true)
+                    if (b_need_write == true)
                     {
                         NFC_V1.WriteBlock(48, tbuf);
                         write_operation = true;
@@ -937,7 +936,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 tmr_nfc_Write.Start();
             }
-            else if ((int)9 == bStatus_NFC_Write_In_Process)
+            else if (9 == bStatus_NFC_Write_In_Process)
             {
                 bool tmp_clo_ena = frmCLO.GetCLOEna();
                 if (tmp_clo_ena == true)
@@ -956,18 +955,18 @@ namespace WindowsFormsApplication_TalraVio
                         }
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool is_over_limit = false;
+                        bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                             {
-                                is_over_limit = true;
+                                b_need_write = true;
                                 break;
                             }
 
                         }
 
-                        if (is_over_limit == true)
+                        if (b_need_write == true)
                         {
                             NFC_V1.WriteBlock(56, tbuf);
                             write_operation = true;
@@ -993,7 +992,7 @@ namespace WindowsFormsApplication_TalraVio
                 tmr_nfc_Write.Start();
 
             }
-            else if ((int)10 == bStatus_NFC_Write_In_Process)
+            else if (10 == bStatus_NFC_Write_In_Process)
             {
                 if (frmCLO.GetTmrResetSta() == true)
                 {
@@ -1028,7 +1027,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 tmr_nfc_Write.Start();
             }
-            else if ((int)11 == bStatus_NFC_Write_In_Process)
+            else if (11 == bStatus_NFC_Write_In_Process)
             {
                 // A power-on time of 255 means off and skips word 98; otherwise the time is stored
                 // twice after two 0xFF bytes.
@@ -1066,7 +1065,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 tmr_nfc_Write.Start();
             }
-            else if ((int)12 == bStatus_NFC_Write_In_Process)
+            else if (12 == bStatus_NFC_Write_In_Process)
             {
                 // Word 99 sums up both settings: bytes 0-1 are 00 00 with a reset request and FF
                 // FF without, and byte 2 is the power-on time.
@@ -1146,18 +1145,18 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[30] = (byte)(0x55);  //fixed to 0x55
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool is_over_limit = false;
+                        bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                             {
-                                is_over_limit = true;
+                                b_need_write = true;
                                 break;
                             }
 
                         }
 
-                        if (is_over_limit == true)
+                        if (b_need_write == true)
                         {
                             NFC_V1.WriteBlock(72, tbuf);
                             write_operation = true;
@@ -1191,18 +1190,18 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[30] = (byte)(0x55);  //fixed to 0x55
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool is_over_limit = false;
+                        bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                             {
-                                is_over_limit = true;
+                                b_need_write = true;
                                 break;
                             }
 
                         }
 
-                        if (is_over_limit == true)
+                        if (b_need_write == true)
                         {
                             NFC_V1.WriteBlock(72, tbuf);
                             write_operation = true;
@@ -1284,16 +1283,16 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[30] = (byte)(0x55);  //fixed to 0x55
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool is_over_limit = false;
+                        bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                             {
-                                is_over_limit = true;
+                                b_need_write = true;
                                 break;
                             }
                         }
-                        if (is_over_limit == true)
+                        if (b_need_write == true)
                         {
                             NFC_V1.WriteBlock(88, tbuf);
                             write_operation = true;
@@ -1374,21 +1373,21 @@ namespace WindowsFormsApplication_TalraVio
                         }
                         tbuf[27] = (byte)(tmp_Rated_Starts >> 8);
                         tbuf[28] = (byte)(tmp_Rated_Starts);
-                        tbuf[29] = (byte)(tmp_dps_sta);
+                        tbuf[29] = tmp_dps_sta;
 
                         tbuf[30] = (byte)(0x55);  //fixed to 0x55
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool is_over_limit = false;
+                        bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                             {
-                                is_over_limit = true;
+                                b_need_write = true;
                                 break;
                             }
                         }
-                        if (is_over_limit == true)
+                        if (b_need_write == true)
                         {
                             NFC_V1.WriteBlock(104, tbuf);
                             write_operation = true;
@@ -1459,16 +1458,16 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[30] = (byte)(0x55);  //fixed to 0x55
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool is_over_limit = false;
+                        bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                             {
-                                is_over_limit = true;
+                                b_need_write = true;
                                 break;
                             }
                         }
-                        if (is_over_limit == true)
+                        if (b_need_write == true)
                         {
                             NFC_V1.WriteBlock(112, tbuf);
                             write_operation = true;
@@ -1537,16 +1536,16 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[30] = (byte)(0x55);  //fixed to 0x55
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool is_over_limit = false;
+                        bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V1.g_aryAnswer[i] != tbuf[i])
                             {
-                                is_over_limit = true;
+                                b_need_write = true;
                                 break;
                             }
                         }
-                        if (is_over_limit == true)
+                        if (b_need_write == true)
                         {
                             NFC_V1.WriteBlock(120, tbuf);
                             write_operation = true;
@@ -1569,7 +1568,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 tmr_nfc_Write.Start();
             }
-            else if ((int)18 == bStatus_NFC_Write_In_Process)  //verificarion NFC / multi road
+            else if (18 == bStatus_NFC_Write_In_Process)  //verificarion NFC / multi road
             {
                 // A write anywhere in this pass triggers another full pass from state 3 after 100
                 // ms. Each state advances only when its block matches, so arriving here with no

@@ -377,7 +377,7 @@ namespace WindowsFormsApplication_TalraVio
                     tbuf[i * 4] = (byte)((ushort)CLO_DimLev[i] >> 8);
                     tbuf[i * 4 + 1] = (byte)(ushort)CLO_DimLev[i];
                     tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i] >> 8);
-                    tbuf[i * 4 + 3] = (byte)(ushort)CLO_DimTim[i];
+                    tbuf[i * 4 + 3] = (byte)CLO_DimTim[i];
                 }
                 if (en)
                     tbuf[30] = 0xe0;
@@ -419,7 +419,7 @@ namespace WindowsFormsApplication_TalraVio
                     tbuf[i * 4] = (byte)((ushort)CLO_DimLev[i + 7] >> 8);
                     tbuf[i * 4 + 1] = (byte)(ushort)CLO_DimLev[i + 7];
                     tbuf[i * 4 + 2] = (byte)(CLO_DimTim[i + 7] >> 8);
-                    tbuf[i * 4 + 3] = (byte)(ushort)CLO_DimTim[i + 7];
+                    tbuf[i * 4 + 3] = (byte)CLO_DimTim[i + 7];
                 }
 
                 tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
@@ -543,8 +543,8 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     UInt64 GTIN = frmLumInfo.Get_GTIN();
                     UInt64 ID_Number = frmLumInfo.Get_ID_Number();
-                    ushort ViMax = frmLumInfo.Get_InputPwr();
-                    ushort ViMin = frmLumInfo.Get_InputPwrMin();
+                    ushort InputPwr = frmLumInfo.Get_InputPwr();
+                    ushort InputPwrMin = frmLumInfo.Get_InputPwrMin();
                     ushort VacMin = frmLumInfo.Get_AcVoltMin();
                     ushort VacMax = frmLumInfo.Get_AcVoltMax();
                     uint Im = frmLumInfo.Get_LightOutput();
@@ -580,10 +580,10 @@ namespace WindowsFormsApplication_TalraVio
                     tbuf[16] = MAN_YY;
                     tbuf[17] = MAN_WW;
 
-                    tbuf[18] = (byte)(ViMax >> 8);
-                    tbuf[19] = (byte)(ViMax);
-                    tbuf[20] = (byte)(ViMin >> 8);
-                    tbuf[21] = (byte)(ViMin);
+                    tbuf[18] = (byte)(InputPwr >> 8);
+                    tbuf[19] = (byte)(InputPwr);
+                    tbuf[20] = (byte)(InputPwrMin >> 8);
+                    tbuf[21] = (byte)(InputPwrMin);
                     tbuf[22] = (byte)(VacMin >> 8);
                     tbuf[23] = (byte)(VacMin);
                     tbuf[24] = (byte)(VacMax >> 8);
@@ -734,19 +734,19 @@ namespace WindowsFormsApplication_TalraVio
             {
                 if (tBtn_LumInfo.Visible)
                 {
-                    string str_Color = frmLumInfo.Get_ID_String();
-                    byte[] Ins_bArr_16_Color = new byte[64];
+                    string str_ID = frmLumInfo.Get_ID_String();
+                    byte[] Ins_bArr_ID = new byte[64];
                     {
                         try
                         {
-                            Ins_bArr_16_Color = System.Text.Encoding.Default.GetBytes(str_Color);
+                            Ins_bArr_ID = System.Text.Encoding.Default.GetBytes(str_ID);
                         }
 
                         catch
                         {
-                            for (byte i = 0; i < Ins_bArr_16_Color.Length; i++)
+                            for (byte i = 0; i < Ins_bArr_ID.Length; i++)
                             {
-                                Ins_bArr_16_Color[i] = 0;
+                                Ins_bArr_ID[i] = 0;
                             };
                         }
                     }
@@ -758,12 +758,12 @@ namespace WindowsFormsApplication_TalraVio
                         {
                             Buf_Temp[i] = 0;
                         }
-                        int L_buf = Ins_bArr_16_Color.Length;
+                        int L_buf = Ins_bArr_ID.Length;
                         if (L_buf > 60)
                             L_buf = 60;
                         for (byte i = 0; i < L_buf; i++)
                         {
-                            Buf_Temp[i] = Ins_bArr_16_Color[i];
+                            Buf_Temp[i] = Ins_bArr_ID[i];
                         }
                     }
 
@@ -814,19 +814,19 @@ namespace WindowsFormsApplication_TalraVio
             {
                 if (tBtn_LumInfo.Visible)
                 {
-                    string str_Color = frmLumInfo.Get_ID_String();
-                    byte[] Ins_bArr_16_Color = new byte[64];
+                    string str_ID = frmLumInfo.Get_ID_String();
+                    byte[] Ins_bArr_ID = new byte[64];
                     {
                         try
                         {
-                            Ins_bArr_16_Color = System.Text.Encoding.Default.GetBytes(str_Color);
+                            Ins_bArr_ID = System.Text.Encoding.Default.GetBytes(str_ID);
                         }
 
                         catch
                         {
-                            for (byte i = 0; i < Ins_bArr_16_Color.Length; i++)
+                            for (byte i = 0; i < Ins_bArr_ID.Length; i++)
                             {
-                                Ins_bArr_16_Color[i] = 0;
+                                Ins_bArr_ID[i] = 0;
                             };
                         }
                     }
@@ -836,12 +836,12 @@ namespace WindowsFormsApplication_TalraVio
                         {
                             Buf_Temp[i] = 0;
                         }
-                        int L_buf = Ins_bArr_16_Color.Length;
+                        int L_buf = Ins_bArr_ID.Length;
                         if (L_buf > 60)
                             L_buf = 60;
                         for (byte i = 0; i < L_buf; i++)
                         {
-                            Buf_Temp[i] = Ins_bArr_16_Color[i];
+                            Buf_Temp[i] = Ins_bArr_ID[i];
                         }
                     }
 

@@ -46,8 +46,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 else
                 {
-                    Byte bl = 16;
-                    NFC_V2.Read_NFC_blocks(bl, 8);
+                    NFC_V2.Read_NFC_blocks(16, 8);
                     bStatus_NFC_Read_In_Process++;
                     tmr_nfc_v2_read.Start();
                 }
@@ -78,8 +77,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 // Block 96 is fetched as a single block. It holds the firmware version and
                 // hardware revision.
-                Byte bl = 96;
-                NFC_V2.Read_NFC_blocks(bl, 1);
+                NFC_V2.Read_NFC_blocks(96, 1);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -112,8 +110,7 @@ namespace WindowsFormsApplication_TalraVio
                 // The failure flag is cleared here, after states 2 and 3. Only read failures from
                 // state 4 onward decide the result reported in state 16.
                 nfc_v2_read_fail = false;
-                Byte bl = 0;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(0, 8);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -157,8 +154,7 @@ namespace WindowsFormsApplication_TalraVio
                     update_status_lab(str_Search);
                     nfc_v2_read_fail = true;
                 }
-                Byte bl = 16;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(16, 8);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -171,9 +167,9 @@ namespace WindowsFormsApplication_TalraVio
                         if (CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0, 32) == 0)
                         {
                             
-                            UInt16 v = NFC_V2.ReadWordFromBuf(0);
-                            UInt16 c = NFC_V2.ReadWordFromBuf(2);
-                            frmHome.SetIoutRang(v, c);
+                            UInt16 Ioutmax = NFC_V2.ReadWordFromBuf(0);
+                            UInt16 Ioutmin = NFC_V2.ReadWordFromBuf(2);
+                            frmHome.SetIoutRang(Ioutmax, Ioutmin);
                             UInt16 dt = NFC_V2.ReadWordFromBuf(8);
                             UInt16 dtf = NFC_V2.ReadWordFromBuf(10);
                             // Dim-off thresholds are stored in hundredths, so 1050 is shown as
@@ -194,18 +190,18 @@ namespace WindowsFormsApplication_TalraVio
                         if (CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0, 32) == 0)
                         {
 
-                            UInt16 v = NFC_V2.ReadWordFromBuf(0);
-                            UInt16 c = NFC_V2.ReadWordFromBuf(2);
-                            frmMultRoad.SetSubIoutRang(1,v, c);
-                            v = NFC_V2.ReadWordFromBuf(4);
-                            c = NFC_V2.ReadWordFromBuf(6);
-                            frmMultRoad.SetSubIoutRang(2,v, c);
-                            v = NFC_V2.ReadWordFromBuf(12);
-                            c = NFC_V2.ReadWordFromBuf(14);
-                            frmMultRoad.SetSubIoutRang(3,v, c);
-                            v = NFC_V2.ReadWordFromBuf(16);
-                            c = NFC_V2.ReadWordFromBuf(18);
-                            frmMultRoad.SetSubIoutRang(4,v, c);
+                            UInt16 Ioutmax = NFC_V2.ReadWordFromBuf(0);
+                            UInt16 Ioutmin = NFC_V2.ReadWordFromBuf(2);
+                            frmMultRoad.SetSubIoutRang(1,Ioutmax, Ioutmin);
+                            Ioutmax = NFC_V2.ReadWordFromBuf(4);
+                            Ioutmin = NFC_V2.ReadWordFromBuf(6);
+                            frmMultRoad.SetSubIoutRang(2,Ioutmax, Ioutmin);
+                            Ioutmax = NFC_V2.ReadWordFromBuf(12);
+                            Ioutmin = NFC_V2.ReadWordFromBuf(14);
+                            frmMultRoad.SetSubIoutRang(3,Ioutmax, Ioutmin);
+                            Ioutmax = NFC_V2.ReadWordFromBuf(16);
+                            Ioutmin = NFC_V2.ReadWordFromBuf(18);
+                            frmMultRoad.SetSubIoutRang(4,Ioutmax, Ioutmin);
 
                             update_status_lab(str_Reading + "20%");
                         }
@@ -222,8 +218,7 @@ namespace WindowsFormsApplication_TalraVio
                     nfc_v2_read_fail = true;
                     update_status_lab(str_Search);
                 }
-                Byte bl = 32;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(32, 8);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -312,24 +307,24 @@ namespace WindowsFormsApplication_TalraVio
                             }
                             else
                             {
-                                UInt16 iout_h = NFC_V2.ReadBuffer[8];
-                                iout_h <<= 8;
-                                iout_h += NFC_V2.ReadBuffer[9];
+                                UInt16 DimOff_H = NFC_V2.ReadBuffer[8];
+                                DimOff_H <<= 8;
+                                DimOff_H += NFC_V2.ReadBuffer[9];
 
-                                UInt16 iout_l = NFC_V2.ReadBuffer[10];
-                                iout_l <<= 8;
-                                iout_l += NFC_V2.ReadBuffer[11];
+                                UInt16 DimOff_L = NFC_V2.ReadBuffer[10];
+                                DimOff_L <<= 8;
+                                DimOff_L += NFC_V2.ReadBuffer[11];
                                 // The thresholds are taken only when the top nibble of both words
                                 // equals 10. The low 12 bits hold hundredths, so 0xA41A gives
                                 // 0x41A = 1050, which is 10.50.
-                                if (((iout_h >> 12) == 10) && ((iout_l >> 12) == 10))
+                                if (((DimOff_H >> 12) == 10) && ((DimOff_L >> 12) == 10))
                                 {
-                                    iout_h &= 0xFFF;
-                                    iout_l &= 0xFFF;
+                                    DimOff_H &= 0xFFF;
+                                    DimOff_L &= 0xFFF;
 
-                                    double vj = iout_l; vj /= 100;
+                                    double vj = DimOff_L; vj /= 100;
                                     frmHome.SetDimOff_L(vj);
-                                    vj = iout_h; vj /= 100;
+                                    vj = DimOff_H; vj /= 100;
                                     frmHome.SetDimOff_H(vj);
                                 }
                             }
@@ -434,8 +429,7 @@ namespace WindowsFormsApplication_TalraVio
                     update_status_lab(str_Search);
                     nfc_v2_read_fail = true;
                 }
-                Byte bl = 40;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(40, 8);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -490,8 +484,7 @@ namespace WindowsFormsApplication_TalraVio
                     update_status_lab(str_Search);
                     nfc_v2_read_fail = true;
                 }
-                Byte bl = 48;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(48, 8);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -533,8 +526,7 @@ namespace WindowsFormsApplication_TalraVio
                     update_status_lab(str_Search);
                     nfc_v2_read_fail = true;
                 }
-                Byte bl = 56;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(56, 8);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -612,8 +604,7 @@ namespace WindowsFormsApplication_TalraVio
                         frmCLO.SetConfig(CLO_DimLev, CLO_DimTim);
                     }
                 }
-                Byte bl = 0x61;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(0x61, 8);
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
             }
@@ -739,8 +730,7 @@ namespace WindowsFormsApplication_TalraVio
                     nfc_v2_read_fail = true;
                 }
 
-                Byte bl = 0x48;
-                NFC_V2.Read_NFC_blocks(bl, 8);
+                NFC_V2.Read_NFC_blocks(0x48, 8);
                 tmr_nfc_v2_read.Interval = 200;
                 bStatus_NFC_Read_In_Process++;
                 tmr_nfc_v2_read.Start();
@@ -793,8 +783,7 @@ namespace WindowsFormsApplication_TalraVio
                 // to 20 ms. States 12–15 then skip Read() and pass through quickly.
                 if (tBtn_LumInfo.Visible == true)
                 {
-                    Byte bl = 0x58;
-                    NFC_V2.Read_NFC_blocks(bl, 8);
+                    NFC_V2.Read_NFC_blocks(0x58, 8);
                     tmr_nfc_v2_read.Interval = 200;
                 }
                 else
@@ -828,8 +817,8 @@ namespace WindowsFormsApplication_TalraVio
                             }
                             byte rat_life = NFC_V2.ReadByteFromBuf(14);
                             byte rat_temp = NFC_V2.ReadByteFromBuf(15);
-                            byte rat_yy = NFC_V2.ReadByteFromBuf(16);
-                            byte rat_ww = NFC_V2.ReadByteFromBuf(17);
+                            byte man_yy = NFC_V2.ReadByteFromBuf(16);
+                            byte man_ww = NFC_V2.ReadByteFromBuf(17);
                             UInt16 pwr_in = 0;
                             for (byte i = 18; i < 20; i++)
                             {
@@ -868,8 +857,8 @@ namespace WindowsFormsApplication_TalraVio
                             frmLumInfo.Show_ID_Number(unit_id);
                             frmLumInfo.Show_Rated_Life(rat_life);
                             frmLumInfo.Show_Rated_Temp(rat_temp);
-                            frmLumInfo.Show_Man_YY(rat_yy);
-                            frmLumInfo.Show_Man_WW(rat_ww);
+                            frmLumInfo.Show_Man_YY(man_yy);
+                            frmLumInfo.Show_Man_WW(man_ww);
                             frmLumInfo.Show_InputPwr(pwr_in);
                             frmLumInfo.Show_InputPwrMin(pwr_in_min);
                             frmLumInfo.Show_AcVoltMin(mains_volt_min);
@@ -888,8 +877,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 if (tBtn_LumInfo.Visible)
                 {
-                    Byte bl = 0x68;
-                    NFC_V2.Read_NFC_blocks(bl, 8);
+                    NFC_V2.Read_NFC_blocks(0x68, 8);
                     tmr_nfc_v2_read.Interval = 200;
                 }
                 else
@@ -956,8 +944,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 if (tBtn_LumInfo.Visible)
                 {
-                    Byte bl = 0x70;
-                    NFC_V2.Read_NFC_blocks(bl, 8);
+                    NFC_V2.Read_NFC_blocks(0x70, 8);
                     tmr_nfc_v2_read.Interval = 200;
                 }
                 else
@@ -995,8 +982,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 if (tBtn_LumInfo.Visible)
                 {
-                    Byte bl = 0x78;
-                    NFC_V2.Read_NFC_blocks(bl, 8);
+                    NFC_V2.Read_NFC_blocks(0x78, 8);
                     tmr_nfc_v2_read.Interval = 200;
                 }
                 else

@@ -155,26 +155,26 @@ namespace WindowsFormsApplication_TalraVio
                             {
                                 str_final = str_final + ((char)NFC_V2.ReadBuffer[i]).ToString();
                             }
-                            string str_frmHomeCV_drv_model = null;
+                            string str_model = null;
                             // When more than one form is visible, the later check wins:
                             // frmMultRoad over frmHome over frmHomeCV.
                             if (frmHomeCV.Visible)
                             {
-                                str_frmHomeCV_drv_model = frmHomeCV.GetDrvModel();
+                                str_model = frmHomeCV.GetDrvModel();
                             }
                             if (frmHome.Visible)
                             {
-                                str_frmHomeCV_drv_model = frmHome.GetDrvModel();
+                                str_model = frmHome.GetDrvModel();
                             }
                             if (frmMultRoad.Visible)
                             {
-                                str_frmHomeCV_drv_model = frmMultRoad.GetDrvModel();
+                                str_model = frmMultRoad.GetDrvModel();
                             }
                             UI_change_by_ModuleNome_NFC(str_final, HW_Rev_Read, Get_Hw_Cfg_Str(b_hw_cfg));
                             // With no visible form, or a model name that does not contain the
                             // shown form's model, the home screen is brought up after the UI has
                             // been set for this tag.
-                            if (str_frmHomeCV_drv_model == null || !str_final.Contains(str_frmHomeCV_drv_model))
+                            if (str_model == null || !str_final.Contains(str_model))
                             {
                                 tBn_Home_Click(null, null);
                             }
@@ -239,23 +239,23 @@ namespace WindowsFormsApplication_TalraVio
                             }
                             else
                             {
-                                ushort Ioutmin_1;
                                 ushort Ioutmax_1;
-                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(0);
-                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(2);
-                                frmMultRoad.SetSubIoutRang(1, Ioutmin_1, Ioutmax_1);
+                                ushort Ioutmin_1;
+                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(0);
+                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(2);
+                                frmMultRoad.SetSubIoutRang(1, Ioutmax_1, Ioutmin_1);
 
-                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(4);
-                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(6);
-                                frmMultRoad.SetSubIoutRang(2, Ioutmin_1, Ioutmax_1);
+                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(4);
+                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(6);
+                                frmMultRoad.SetSubIoutRang(2, Ioutmax_1, Ioutmin_1);
 
-                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(12);
-                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(14);
-                                frmMultRoad.SetSubIoutRang(3, Ioutmin_1, Ioutmax_1);
+                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(12);
+                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(14);
+                                frmMultRoad.SetSubIoutRang(3, Ioutmax_1, Ioutmin_1);
 
-                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(16);
-                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(18);
-                                frmMultRoad.SetSubIoutRang(4, Ioutmin_1, Ioutmax_1);
+                                Ioutmax_1 = NFC_V2.ReadWordFromBuf(16);
+                                Ioutmin_1 = NFC_V2.ReadWordFromBuf(18);
+                                frmMultRoad.SetSubIoutRang(4, Ioutmax_1, Ioutmin_1);
                             }
                             bret = true;
                         }
@@ -313,19 +313,19 @@ namespace WindowsFormsApplication_TalraVio
                             frmHome.SetDimOff_L(0);
                             frmHome.SetDimOff_H(0.2);
                         }
-                        double f1 = frmHome.GetDimOff_L();
-                        double f2 = frmHome.GetDimOff_H();
-                        f1 = f1 * 100;
-                        f2 = f2 * 100;
+                        double dimoff_l = frmHome.GetDimOff_L();
+                        double dimoff_h = frmHome.GetDimOff_H();
+                        dimoff_l = dimoff_l * 100;
+                        dimoff_h = dimoff_h * 100;
 
                         // Thresholds are handled in hundredths, and the upper one is kept at least
                         // 20 above the lower, i.e. 0.2 in form units. Example: 0.50 and 0.60
                         // become 50 and 60. Since 50 + 20 > 60, the upper becomes 70 and the form
                         // shows 0.70.
-                        if (f1 + 20 > f2)
+                        if (dimoff_l + 20 > dimoff_h)
                         {
-                            f2 = f1 + 20;
-                            frmHome.SetDimOff_H(f2 / 100);
+                            dimoff_h = dimoff_l + 20;
+                            frmHome.SetDimOff_H(dimoff_h / 100);
                         }
 
                         bool bret = false;
@@ -341,8 +341,8 @@ namespace WindowsFormsApplication_TalraVio
 
                                 if (frmHome.GetDimOFFVisibe())
                                 {
-                                    ushort ui_dim_on_H = (ushort)Math.Round(f2);
-                                    ushort ui_dim_off_L = (ushort)Math.Round(f1);
+                                    ushort ui_dim_off_H = (ushort)Math.Round(dimoff_h);
+                                    ushort ui_dim_off_L = (ushort)Math.Round(dimoff_l);
 
                                     //copy before write;
                                     for (byte i = 0; i < tbuf.Length; i++)
@@ -353,24 +353,24 @@ namespace WindowsFormsApplication_TalraVio
                                     // Bytes 8-11 take the upper then the lower threshold, high
                                     // byte first. The rest of the area is kept as read, with byte
                                     // 31 recomputed.
-                                    tbuf[8] = (byte)(ui_dim_on_H >> 8);
-                                    tbuf[9] = (byte)(ui_dim_on_H);
+                                    tbuf[8] = (byte)(ui_dim_off_H >> 8);
+                                    tbuf[9] = (byte)(ui_dim_off_H);
                                     tbuf[10] = (byte)(ui_dim_off_L >> 8);
                                     tbuf[11] = (byte)(ui_dim_off_L);
                                     tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                                    bool bnew_dataxx = false;
+                                    bool bnew_data = false;
                                     // Only bytes 8-11 are compared, since the rest is a copy of
                                     // what was read.
                                     for (byte i = 8; i < 12; i++)
                                     {
                                         if (NFC_V2.ReadBuffer[i] != tbuf[i])
                                         {
-                                            bnew_dataxx = true;
+                                            bnew_data = true;
                                             break;
                                         }
                                     }
-                                    if (bnew_dataxx)
+                                    if (bnew_data)
                                     {
                                         // Shift bytes 8-31 down to the start of tbuf, so that
                                         // writing 6 blocks (24 bytes) from block 18 replaces
@@ -443,7 +443,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 else if (bStatus_NFC_Write_In_Process == 12)//32-47 address on and system failure level  for general driver
                 {
-                    ushort vuout = frmHome.GetIoutSet();
+                    ushort i_sel = frmHome.GetIoutSet();
                     byte midnight = frmTmr.GetMidNight();
                     byte dim_mode = frmHome.GetDimModeNFC();
                     ushort dmx_s_addr = frmDMX.Get_ShortAddr();
@@ -454,10 +454,10 @@ namespace WindowsFormsApplication_TalraVio
                     ushort dmx_fail_time = 0xffff;
                     frmDMX.Get_FailMode(out dmx_dim_cho, out dmx_min_lev, out dmx_fail_time);
 
-                    decimal dec1 = frmHomeCV.GetVoutSet();
-                    decimal dec2 = frmHomeCV.GetFreqSet();
-                    decimal dec3 = frmHomeCV.GetFadeInSet();
-                    decimal dec4 = frmHomeCV.GetFadeOuSet();
+                    decimal Vout_set = frmHomeCV.GetVoutSet();
+                    decimal freq_set = frmHomeCV.GetFreqSet();
+                    decimal fadein_set = frmHomeCV.GetFadeInSet();
+                    decimal fadeou_set = frmHomeCV.GetFadeOuSet();
                     ushort daout_frq_low = 70;
                     ushort daout_frq_high = 50;
 
@@ -511,11 +511,11 @@ namespace WindowsFormsApplication_TalraVio
                         {
                             if (tBtn_DMX.Visible)//APE
                             {
-                                // Layout: 0-1 vuout, 2 curve, 3 0xff, 4-5 dmx_s_addr, 6 failure
+                                // Layout: 0-1 i_sel, 2 curve, 3 0xff, 4-5 dmx_s_addr, 6 failure
                                 // choice, 7 minimum level, 8-9 failure time. Words are high byte
                                 // first.
-                                tbuf[index++] = (byte)(vuout >> 8);
-                                tbuf[index++] = (byte)vuout;
+                                tbuf[index++] = (byte)(i_sel >> 8);
+                                tbuf[index++] = (byte)i_sel;
                                 tbuf[index++] = dmx_dim_curve;
                                 tbuf[index++] = 255;
                                 tbuf[index++] = (byte)(dmx_s_addr >> 8);
@@ -541,15 +541,15 @@ namespace WindowsFormsApplication_TalraVio
                                         frmHome.SetDimOff_L(0);
                                         frmHome.SetDimOff_H(0.2);
                                     }
-                                    double f1 = frmHome.GetDimOff_L();
-                                    double f2 = frmHome.GetDimOff_H();
-                                    f1 = f1 * 100;
-                                    f2 = f2 * 100;
+                                    double dimoff_l = frmHome.GetDimOff_L();
+                                    double dimoff_h = frmHome.GetDimOff_H();
+                                    dimoff_l = dimoff_l * 100;
+                                    dimoff_h = dimoff_h * 100;
 
-                                    if (f1 + 20 > f2)
+                                    if (dimoff_l + 20 > dimoff_h)
                                     {
-                                        f2 = f1 + 20;
-                                        frmHome.SetDimOff_H(f2 / 100);
+                                        dimoff_h = dimoff_l + 20;
+                                        frmHome.SetDimOff_H(dimoff_h / 100);
                                     }
 
                                     // Outside fade mode the thresholds are capped at 4095 to fit
@@ -558,10 +558,10 @@ namespace WindowsFormsApplication_TalraVio
                                     // profile point.
                                     if (frmHome.GetDimModeNFC() != 11)//fade mode
                                     {
-                                        if (f1 > 4095) f1 = 4095;
-                                        if (f2 > 4095) f2 = 4095;
-                                        ushort ui_DimOFF_H2 = (ushort)Math.Round(f2);
-                                        ushort ui_DimOFF_L2 = (ushort)Math.Round(f1);
+                                        if (dimoff_l > 4095) dimoff_l = 4095;
+                                        if (dimoff_h > 4095) dimoff_h = 4095;
+                                        ushort ui_DimOFF_H2 = (ushort)Math.Round(dimoff_h);
+                                        ushort ui_DimOFF_L2 = (ushort)Math.Round(dimoff_l);
                                         ui_DimOFF_H2 = (ushort)(ui_DimOFF_H2 | 0xa000);
                                         ui_DimOFF_L2 = (ushort)(ui_DimOFF_L2 | 0xa000);
                                         tbuf[8] = (byte)(ui_DimOFF_H2 >> 8);
@@ -570,12 +570,12 @@ namespace WindowsFormsApplication_TalraVio
                                         tbuf[11] = (byte)(ui_DimOFF_L2);
                                     }
                                 }
-                                // Layout: 0-1 vuout, 2 mode, 3 0xff, 4-7 level and time 0, 8-11 as
+                                // Layout: 0-1 i_sel, 2 mode, 3 0xff, 4-7 level and time 0, 8-11 as
                                 // set above, 12-25 level/time pairs 2-4 and level 5, 26-27 slew
                                 // rate. Byte 28 holds midnight only for sun-timer (15); bytes
                                 // 29-30 stay 0xff.
-                                tbuf[index++] = (byte)(vuout >> 8);
-                                tbuf[index++] = (byte)vuout;
+                                tbuf[index++] = (byte)(i_sel >> 8);
+                                tbuf[index++] = (byte)i_sel;
                                 tbuf[index++] = dim_mode;
                                 tbuf[index++] = 255;
                                 tbuf[index++] = (byte)(TsDimLev[0] >> 8);
@@ -613,10 +613,10 @@ namespace WindowsFormsApplication_TalraVio
                         else if (frmMultRoad.Visible)//MultiRoad
                         {
 
-                            ushort Ioutmax_1 = frmMultRoad.GetSubIoutSet(1);
-                            ushort Ioutmax_2 = frmMultRoad.GetSubIoutSet(2);
-                            ushort Ioutmax_3 = frmMultRoad.GetSubIoutSet(3);
-                            ushort Ioutmax_4 = frmMultRoad.GetSubIoutSet(4);
+                            ushort Iout_set_1 = frmMultRoad.GetSubIoutSet(1);
+                            ushort Iout_set_2 = frmMultRoad.GetSubIoutSet(2);
+                            ushort Iout_set_3 = frmMultRoad.GetSubIoutSet(3);
+                            ushort Iout_set_4 = frmMultRoad.GetSubIoutSet(4);
 
                             byte Lev_failure_1 = frmMultRoad_DMX.GetSubDmxFailLevel(1);
                             byte Lev_failure_2 = frmMultRoad_DMX.GetSubDmxFailLevel(2);
@@ -641,19 +641,19 @@ namespace WindowsFormsApplication_TalraVio
                             // mode, curve and failure mode, the two flags as 0 or 1. Bytes 16-19
                             // are 0xff, 20-23 the per-channel failure levels, 24-25 the failure
                             // time.
-                            tbuf[index++] = (byte)(Ioutmax_1 >> 8);
-                            tbuf[index++] = (byte)Ioutmax_1;
+                            tbuf[index++] = (byte)(Iout_set_1 >> 8);
+                            tbuf[index++] = (byte)Iout_set_1;
                             tbuf[index++] = 255;
                             tbuf[index++] = relay_delay_time;
 
                             tbuf[index++] = (byte)(DMXaddr >> 8);
                             tbuf[index++] = (byte)DMXaddr;
-                            tbuf[index++] = (byte)(Ioutmax_2 >> 8);
-                            tbuf[index++] = (byte)Ioutmax_2;
-                            tbuf[index++] = (byte)(Ioutmax_3 >> 8);
-                            tbuf[index++] = (byte)Ioutmax_3;
-                            tbuf[index++] = (byte)(Ioutmax_4 >> 8);
-                            tbuf[index++] = (byte)Ioutmax_4;
+                            tbuf[index++] = (byte)(Iout_set_2 >> 8);
+                            tbuf[index++] = (byte)Iout_set_2;
+                            tbuf[index++] = (byte)(Iout_set_3 >> 8);
+                            tbuf[index++] = (byte)Iout_set_3;
+                            tbuf[index++] = (byte)(Iout_set_4 >> 8);
+                            tbuf[index++] = (byte)Iout_set_4;
 
                             tbuf[index++] = DMXminLev;
                             tbuf[index++] = DMXsynMod;
@@ -674,7 +674,7 @@ namespace WindowsFormsApplication_TalraVio
                         }
                         else//cv
                         {
-                            decimal vout_code = dec1;
+                            decimal vout_code = Vout_set;
                             vout_code = vout_code * 1024;
                             // Output voltage coded on a 1024 scale of the voltage mode: 12 with
                             // GetVoMode() 24 gives 512. A zero voltage mode throws
@@ -686,20 +686,20 @@ namespace WindowsFormsApplication_TalraVio
                             // stored as 524.
                             tbuf[index++] = (byte)((uint)vout_code >> 8);
                             tbuf[index++] = (byte)((uint)vout_code & 0xff);
-                            tbuf[index++] = (byte)((uint)dec2 >> 8);
-                            tbuf[index++] = (byte)((uint)dec2 & 0xff);
-                            tbuf[index++] = (byte)((ushort)daout_frq_low >> 8);// fre low
-                            tbuf[index++] = (byte)((ushort)daout_frq_low);
-                            tbuf[index++] = (byte)((ushort)daout_frq_high >> 8);// fre high 
-                            tbuf[index++] = (byte)((ushort)daout_frq_high);
+                            tbuf[index++] = (byte)((uint)freq_set >> 8);
+                            tbuf[index++] = (byte)((uint)freq_set & 0xff);
+                            tbuf[index++] = (byte)(daout_frq_low >> 8);// fre low
+                            tbuf[index++] = (byte)daout_frq_low;
+                            tbuf[index++] = (byte)(daout_frq_high >> 8);// fre high 
+                            tbuf[index++] = (byte)daout_frq_high;
                             // Fades are stored as single bytes; a value above 255 or below 0 makes
                             // the (byte) cast throw OverflowException.
-                            tbuf[index++] = (byte)(dec3);// fadein
-                            tbuf[index++] = (byte)(dec4);// fadeout
+                            tbuf[index++] = (byte)(fadein_set);// fadein
+                            tbuf[index++] = (byte)(fadeou_set);// fadeout
                             if (tBtn_DMX.Visible)//APE
                             {
-                                tbuf[index++] = (byte)((ushort)dmx_s_addr >> 8);
-                                tbuf[index++] = (byte)((ushort)dmx_s_addr & 0xff);
+                                tbuf[index++] = (byte)(dmx_s_addr >> 8);
+                                tbuf[index++] = (byte)(dmx_s_addr & 0xff);
                             }
                             // Byte 30 is a fixed marker for this layout. Because it is part of the
                             // compared image, any other value there causes a rewrite.
@@ -730,7 +730,7 @@ namespace WindowsFormsApplication_TalraVio
 
                             if (frmHome.Visible == true)
                             {
-                                frmHome.Set_Ioutlab(vuout);
+                                frmHome.Set_Ioutlab(i_sel);
                             }
                             else if (frmMultRoad.Visible == true)
                             {
@@ -738,10 +738,10 @@ namespace WindowsFormsApplication_TalraVio
                             }
                             else
                             {
-                                frmHomeCV.ResetVoutSet(dec1);
-                                frmHomeCV.SetFreqRead(dec2);
-                                frmHomeCV.SetFadeInRead(dec3);
-                                frmHomeCV.SetFadeOuRead(dec4);
+                                frmHomeCV.ResetVoutSet(Vout_set);
+                                frmHomeCV.SetFreqRead(freq_set);
+                                frmHomeCV.SetFadeInRead(fadein_set);
+                                frmHomeCV.SetFadeOuRead(fadeou_set);
                                 bStatus_NFC_Write_In_Process = 16;
                             }
                         }
@@ -794,13 +794,13 @@ namespace WindowsFormsApplication_TalraVio
                     ushort v_M = 0xffff;
                     ushort v_L = 0xffff;
                     byte ntc_source = 255;
-                    byte T_200 = 255;
+                    byte ntc_hyst = 255;
                     byte NTC_ena = frmOTP.GetNTCena(cur_is_multiroad);
                     // NTC_ena 255 means disabled: every field keeps 0xffff or 0xff, and the area
                     // becomes erased bytes plus checksum.
                     if (NTC_ena < 255)
                     {
-                        frmOTP.GetConfig(ref Res25_H, ref Res25_M, ref T_200, ref Res25_L);
+                        frmOTP.GetConfig(ref Res25_H, ref Res25_M, ref ntc_hyst, ref Res25_L);
                         // The cast keeps 16 bits of the product, so a form value above 6553 does
                         // not fit.
                         Res25_H = (ushort)(Res25_H * 10);//100 -> 1k
@@ -825,26 +825,26 @@ namespace WindowsFormsApplication_TalraVio
 
                             // Voltage to a 1024-step code over 330: 165 gives 512, and 330 gives
                             // 1024.
-                            double fw = vadc_L;
-                            fw *= 1024;
-                            fw /= 330;
-                            res_H = (ushort)fw;
+                            double tmp_dbl = vadc_L;
+                            tmp_dbl *= 1024;
+                            tmp_dbl /= 330;
+                            res_H = (ushort)tmp_dbl;
 
-                            fw = vadc_M;
-                            fw *= 1024;
-                            fw /= 330;
-                            res_M = (ushort)fw;
+                            tmp_dbl = vadc_M;
+                            tmp_dbl *= 1024;
+                            tmp_dbl /= 330;
+                            res_M = (ushort)tmp_dbl;
 
-                            fw = vadc_H;
-                            fw *= 1024;
-                            fw /= 330;
-                            res_L = (ushort)fw;
+                            tmp_dbl = vadc_H;
+                            tmp_dbl *= 1024;
+                            tmp_dbl /= 330;
+                            res_L = (ushort)tmp_dbl;
                         }
                         // v_M and v_L both take res_M.
                         v_M = res_M;
                         v_L = res_M;
 
-                        ntc_source = T_200;
+                        ntc_source = ntc_hyst;
                     }
                     bool bret = false;
                     if (NFC_V2.Read())
@@ -852,7 +852,7 @@ namespace WindowsFormsApplication_TalraVio
                         for (byte i = 0; i < tbuf.Length; i++) tbuf[i] = 255;
                         byte index = 0;
                         // Layout: 0-5 the mid resistance three times, 6-7 high resistance, 8-11
-                        // v_L and v_M, 12-15 res_M and res_H. Bytes 16-18 hold ntc_source, T_200
+                        // v_L and v_M, 12-15 res_M and res_H. Bytes 16-18 hold ntc_source, ntc_hyst
                         // and NTC_ena; 19 is 0xff; 20-21 hold the low resistance and 22-23 res_L.
                         tbuf[index++] = (byte)(Res25_M_1 >> 8);
                         tbuf[index++] = (byte)Res25_M_1;
@@ -871,7 +871,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[index++] = (byte)(res_H >> 8);
                         tbuf[index++] = (byte)res_H;
                         tbuf[index++] = ntc_source;
-                        tbuf[index++] = T_200;
+                        tbuf[index++] = ntc_hyst;
                         tbuf[index++] = NTC_ena;// NTC Enable 224: T, 225: R 
                         tbuf[index++] = 255;
                         tbuf[index++] = (byte)(Res25_L >> 8);
@@ -979,23 +979,23 @@ namespace WindowsFormsApplication_TalraVio
                         {
                             tbuf[(i * 4) + 0] = (byte)((ushort)CLO_DimLev[i] >> 8);
                             tbuf[(i * 4) + 1] = (byte)((ushort)CLO_DimLev[i]);
-                            tbuf[(i * 4) + 2] = (byte)((ushort)(CLO_DimTim[i]) >> 8);
+                            tbuf[(i * 4) + 2] = (byte)(CLO_DimTim[i] >> 8);
                             tbuf[(i * 4) + 3] = (byte)(CLO_DimTim[i]);
                         }
                         if (CLO_ena)
                             tbuf[30] = 0xE0;
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool bnew_dataxx = false;
+                        bool bnew_data = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V2.ReadBuffer[i] != tbuf[i])
                             {
-                                bnew_dataxx = true;
+                                bnew_data = true;
                                 break;
                             }
                         }
-                        if (bnew_dataxx)
+                        if (bnew_data)
                         {
                             NFC_V2.Write_NFC_blocks(48, 8, tbuf);
                             write_operation = true;
@@ -1045,21 +1045,21 @@ namespace WindowsFormsApplication_TalraVio
                         {
                             tbuf[(i * 4) + 0] = (byte)((ushort)CLO_DimLev[i + 7] >> 8);
                             tbuf[(i * 4) + 1] = (byte)((ushort)CLO_DimLev[i + 7]);
-                            tbuf[(i * 4) + 2] = (byte)((ushort)(CLO_DimTim[i + 7]) >> 8);
+                            tbuf[(i * 4) + 2] = (byte)(CLO_DimTim[i + 7] >> 8);
                             tbuf[(i * 4) + 3] = (byte)(CLO_DimTim[i + 7]);
                         }
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
 
-                        bool bnew_dataxx = false;
+                        bool bnew_data = false;
                         for (byte i = 0; i < tbuf.Length; i++)
                         {
                             if (NFC_V2.ReadBuffer[i] != tbuf[i])
                             {
-                                bnew_dataxx = true;
+                                bnew_data = true;
                                 break;
                             }
                         }
-                        if (bnew_dataxx)
+                        if (bnew_data)
                         {
                             NFC_V2.Write_NFC_blocks(56, 8, tbuf);
                             write_operation = true;
@@ -1135,16 +1135,16 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[11] += tbuf[9];
                             tbuf[11] += tbuf[10];
                         }
-                        bool bnew_dataxx = false;
+                        bool bnew_data = false;
                         for (byte i = 0; i < 12; i++)
                         {
                             if (tbuf[i] != NFC_V2.ReadBuffer[i])
                             {
-                                bnew_dataxx = true;
+                                bnew_data = true;
                                 break;
                             }
                         }
-                        if (bnew_dataxx)
+                        if (bnew_data)
                         {
                             // Only 3 blocks are written although 8 were read, so bytes 12-31 of
                             // this range are never changed here.
