@@ -140,27 +140,27 @@ namespace WindowsFormsApplication_TalraVio
                             ModelRead = ModelRead + ((char)NFC_CPR30.rspDataRDMBLOCK[i]).ToString();
                         }
 
-                        string nfc_software_Ver;
-                        nfc_software_Ver = null;
+                        string cur_model;
+                        cur_model = null;
                         // When several pages are visible, the last check that matches wins, so the
                         // multi-road page takes precedence.
                         if (frmHomeCV.Visible == true)
                         {
-                            nfc_software_Ver = frmHomeCV.GetDrvModel();
+                            cur_model = frmHomeCV.GetDrvModel();
                         }
                         if (frmHome.Visible == true)
                         {
-                            nfc_software_Ver = frmHome.GetDrvModel();
+                            cur_model = frmHome.GetDrvModel();
                         }
                         if (frmMultRoad.Visible == true)
                         {
-                            nfc_software_Ver = frmMultRoad.GetDrvModel();
+                            cur_model = frmMultRoad.GetDrvModel();
                         }
                         // The page switch happens before the visibility checks further down. Those
                         // branches therefore follow the page chosen for the tag just read, not the
                         // page shown before it.
                         UI_change_by_ModuleNome_NFC(ModelRead, HW_Rev_Read, Get_Hw_Cfg_Str(b_hw_cfg));
-                        if ((nfc_software_Ver == null) || !ModelRead.Contains(nfc_software_Ver))
+                        if ((cur_model == null) || !ModelRead.Contains(cur_model))
                         {
                             tBn_Home_Click(null, null);
                         }
@@ -215,13 +215,13 @@ namespace WindowsFormsApplication_TalraVio
                                 dmxAdr = NFC_CPR30.ReadWordFromBuf(4);
                                 frmDMX.Set_ShortAddr(dmxAdr);
 
-                                U8 dmxLev;
-                                U8 dmxFM;
-                                dmxLev = NFC_CPR30.ReadByteFromBuf(6);
-                                dmxFM = NFC_CPR30.ReadByteFromBuf(7);
+                                U8 dmxFailMod;
+                                U8 dmxFailLev;
+                                dmxFailMod = NFC_CPR30.ReadByteFromBuf(6);
+                                dmxFailLev = NFC_CPR30.ReadByteFromBuf(7);
                                 U16 dmxFT;
                                 dmxFT = NFC_CPR30.ReadWordFromBuf(8);
-                                frmDMX.Set_FailMode(dmxLev, dmxFM, dmxFT);
+                                frmDMX.Set_FailMode(dmxFailMod, dmxFailLev, dmxFT);
                             }
                             
                             frmHome.Set_Ioutlab(Iout_limit);
@@ -280,22 +280,22 @@ namespace WindowsFormsApplication_TalraVio
                                     break;
                                 default:
                                     {
-                                        ushort levlo = NFC_CPR30.ReadWordFromBuf(8);
-                                        ushort levhi = NFC_CPR30.ReadWordFromBuf(10);
+                                        ushort dimoff_h = NFC_CPR30.ReadWordFromBuf(8);
+                                        ushort dimoff_l = NFC_CPR30.ReadWordFromBuf(10);
                             
                                         // Words 8 and 10 are used only when both carry 0xA in
                                         // their top 4 bits. The low 12 bits are hundredths, so
                                         // 0xA3E8 gives 0x3E8 = 1000, shown as 10.00. Otherwise the
                                         // values taken from block 16 remain.
-                                        if ((levlo >> 12 == 10) && (levhi >> 12 == 10))
+                                        if ((dimoff_h >> 12 == 10) && (dimoff_l >> 12 == 10))
                                         {
-                                            levlo = (U16)(levlo & 0xFFF);
-                                            levhi = (U16)(levhi & 0xFFF);
-                                            double tmpLo;
-                                            tmpLo = levhi; tmpLo /= 100;
-                                            frmHome.SetDimOff_L(tmpLo);
-                                            tmpLo = levlo; tmpLo /= 100;
-                                            frmHome.SetDimOff_H(tmpLo);
+                                            dimoff_h = (U16)(dimoff_h & 0xFFF);
+                                            dimoff_l = (U16)(dimoff_l & 0xFFF);
+                                            double otemp;
+                                            otemp = dimoff_l; otemp /= 100;
+                                            frmHome.SetDimOff_L(otemp);
+                                            otemp = dimoff_h; otemp /= 100;
+                                            frmHome.SetDimOff_H(otemp);
                                         }
                                     }
                                     break;
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication_TalraVio
                         temp_Ot2 = (U16)(NFC_CPR30.ReadWordFromBuf(4) / 10);
                         temp_Ot3 = (U16)(NFC_CPR30.ReadWordFromBuf(20) / 10);
                         U8 temp_Ena = NFC_CPR30.ReadByteFromBuf(17);//7.17
-                        U8 temp_NTC_Ohmres = NFC_CPR30.ReadByteFromBuf(18);
+                        U8 ntc_ena = NFC_CPR30.ReadByteFromBuf(18);
 
                         // Each threshold is clamped to 1..1600 before the ordering step below.
                         if (temp_Ot1 > 1600)
@@ -513,10 +513,10 @@ namespace WindowsFormsApplication_TalraVio
                         }
                         // b_ntc_cfg comes from block 16, read at the start of this state, so it is
                         // 0 if that read or its checksum failed.
-                        frmOTP.SetNTCena_NFC(b_ntc_cfg, temp_NTC_Ohmres, cur_is_multiroad);
-                        // A resistance byte of 255 still updates the NTC setting but leaves the
+                        frmOTP.SetNTCena_NFC(b_ntc_cfg, ntc_ena, cur_is_multiroad);
+                        // An enable byte of 255 still updates the NTC setting but leaves the
                         // temperature thresholds unchanged.
-                        if (temp_NTC_Ohmres < 255)
+                        if (ntc_ena < 255)
                             frmOTP.Reset_Config(temp_Ot1, temp_Ot2, temp_Ot3, temp_Ena);
                     }
                 }
@@ -524,14 +524,14 @@ namespace WindowsFormsApplication_TalraVio
                     read_err = true;
                 // Counts the CLO blocks whose checksum passed. The scaling below runs only when
                 // both passed, so it never mixes a new half with an old half.
-                U8 ok_scale_add = 0;
+                U8 clo_ok_cnt = 0;
                 //CLO UI show
                 //12H
                 if (NFC_CPR30.ReadBlock(48))
                 {
                     if (CrcCheck.GetChecksum(NFC_CPR30.rspDataRDMBLOCK, 0, 32) == 0)
                     {
-                        ok_scale_add = (byte)(ok_scale_add + 1);
+                        clo_ok_cnt = (byte)(clo_ok_cnt + 1);
                         U8 output_Ena = NFC_CPR30.ReadByteFromBuf(30);
                         // Only 0xE0 in byte 30 enables CLO. Block 56 below reuses this flag, so if
                         // block 48 fails, the previous tag's flag is used.
@@ -558,7 +558,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (CrcCheck.GetChecksum(NFC_CPR30.rspDataRDMBLOCK, 0, 32) == 0)
                     {
-                        ok_scale_add = (byte)(ok_scale_add + 1);
+                        clo_ok_cnt = (byte)(clo_ok_cnt + 1);
                         if (frmCLO.GetCLOEna())
                         {
                             for (byte i = 0; i < 7; i++)
@@ -571,7 +571,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 else
                     read_err = true;
-                if ((ok_scale_add > 1) && (frmCLO.GetCLOEna()))
+                if ((clo_ok_cnt > 1) && (frmCLO.GetCLOEna()))
                 {
                     for (byte i = 0; i < 14; i++)
                     {
@@ -598,76 +598,76 @@ namespace WindowsFormsApplication_TalraVio
                         CLO_DimTim[i] /= 1000;
                     frmCLO.SetConfig(CLO_DimLev, CLO_DimTim);
                 }
-                //LED_Control_orifice & DL1 DL2 read
+                //total_hr_str & DL1 DL2 read
                 if (NFC_CPR30.ReadBlock(97))
                 {
                     if ((NFC_CPR30.rspDataRDMBLOCK != null) && (NFC_CPR30.rspDataRDMBLOCK.Length >= 8))
                     {
-                        string LED_Control_orifice = null;
+                        string total_hr_str = null;
                         U16 DL1Hours;
                         U16 DL2Hours;
-                        U8 real_time_count;
+                        U8 check;
                         // The exact pattern 00 00 FF FF is read as an unused counter and shown as
                         // zero hours.
                         if ((NFC_CPR30.ReadByteFromBuf(0) == 0) && (NFC_CPR30.ReadByteFromBuf(1) == 0) && (NFC_CPR30.ReadByteFromBuf(2) == 0xff) && (NFC_CPR30.ReadByteFromBuf(3) == 0xff))
                         {
-                            LED_Control_orifice = "0 " + str_Hours;
+                            total_hr_str = "0 " + str_Hours;
                         }
                         else
                         {
                             // Each record is three data bytes followed by their sum truncated to 8
                             // bits. 0x01 + 0x2C + 0x05 must match 0x32. A record whose check byte
                             // differs counts as 0.
-                            real_time_count = NFC_CPR30.ReadByteFromBuf(0); real_time_count += NFC_CPR30.ReadByteFromBuf(1); real_time_count += NFC_CPR30.ReadByteFromBuf(2);
-                            if (NFC_CPR30.ReadByteFromBuf(3) == real_time_count)
+                            check = NFC_CPR30.ReadByteFromBuf(0); check += NFC_CPR30.ReadByteFromBuf(1); check += NFC_CPR30.ReadByteFromBuf(2);
+                            if (NFC_CPR30.ReadByteFromBuf(3) == check)
                             {
                                 DL1Hours = NFC_CPR30.ReadWordFromBuf(0);
                             }
                             else DL1Hours = 0;
-                            real_time_count = NFC_CPR30.ReadByteFromBuf(4); real_time_count += NFC_CPR30.ReadByteFromBuf(5); real_time_count += NFC_CPR30.ReadByteFromBuf(6);
-                            if (NFC_CPR30.ReadByteFromBuf(7) == real_time_count)
+                            check = NFC_CPR30.ReadByteFromBuf(4); check += NFC_CPR30.ReadByteFromBuf(5); check += NFC_CPR30.ReadByteFromBuf(6);
+                            if (NFC_CPR30.ReadByteFromBuf(7) == check)
                             {
                                 DL2Hours = NFC_CPR30.ReadWordFromBuf(4);
                             }
                             else DL2Hours = 0;
                             // The larger of the two valid hour counters is shown.
-                            if (DL1Hours > DL2Hours) LED_Control_orifice = DL1Hours.ToString();
-                            else LED_Control_orifice = DL2Hours.ToString();
-                            LED_Control_orifice = LED_Control_orifice + ' ' + str_Hours;
+                            if (DL1Hours > DL2Hours) total_hr_str = DL1Hours.ToString();
+                            else total_hr_str = DL2Hours.ToString();
+                            total_hr_str = total_hr_str + ' ' + str_Hours;
                         }
-                        frmCLO.SetTotalHours(LED_Control_orifice);
-                        decimal LED_Control_OnOff_Limit;
-                        LED_Control_OnOff_Limit = 0;
+                        frmCLO.SetTotalHours(total_hr_str);
+                        decimal pwron_time;
+                        pwron_time = 0;
                         // If the second record starts with FF FF and byte 6 equals byte 7, byte 6
                         // alone is the limit. Otherwise byte 2 or byte 6 is used from whichever
                         // records pass their sum check, with 0xff read as 0, and the larger is
                         // taken.
                         if ((NFC_CPR30.ReadByteFromBuf(4) == 0xff) && (NFC_CPR30.ReadByteFromBuf(5) == 0xff) && (NFC_CPR30.ReadByteFromBuf(6) == NFC_CPR30.ReadByteFromBuf(7)))
                         {
-                            LED_Control_OnOff_Limit = NFC_CPR30.ReadByteFromBuf(6);
+                            pwron_time = NFC_CPR30.ReadByteFromBuf(6);
                         }
                         else
                         {
-                            byte BtOn = 0;
-                            byte BtOff = 0;
-                            real_time_count = NFC_CPR30.ReadByteFromBuf(0); real_time_count += NFC_CPR30.ReadByteFromBuf(1); real_time_count += NFC_CPR30.ReadByteFromBuf(2);
-                            if (NFC_CPR30.ReadByteFromBuf(3) == real_time_count)
+                            byte p1_time = 0;
+                            byte p2_time = 0;
+                            check = NFC_CPR30.ReadByteFromBuf(0); check += NFC_CPR30.ReadByteFromBuf(1); check += NFC_CPR30.ReadByteFromBuf(2);
+                            if (NFC_CPR30.ReadByteFromBuf(3) == check)
                             {
-                                BtOn = NFC_CPR30.ReadByteFromBuf(2); if (BtOn == 0xff) BtOn = 0;
+                                p1_time = NFC_CPR30.ReadByteFromBuf(2); if (p1_time == 0xff) p1_time = 0;
                             }
-                            real_time_count = NFC_CPR30.ReadByteFromBuf(4); real_time_count += NFC_CPR30.ReadByteFromBuf(5); real_time_count += NFC_CPR30.ReadByteFromBuf(6);
-                            if (NFC_CPR30.ReadByteFromBuf(7) == real_time_count)
+                            check = NFC_CPR30.ReadByteFromBuf(4); check += NFC_CPR30.ReadByteFromBuf(5); check += NFC_CPR30.ReadByteFromBuf(6);
+                            if (NFC_CPR30.ReadByteFromBuf(7) == check)
                             {
-                                BtOff = NFC_CPR30.ReadByteFromBuf(6); if (BtOff == 0xff) BtOff = 0;
+                                p2_time = NFC_CPR30.ReadByteFromBuf(6); if (p2_time == 0xff) p2_time = 0;
                             }
-                            if (BtOn > BtOff)
-                                LED_Control_OnOff_Limit = BtOn;
+                            if (p1_time > p2_time)
+                                pwron_time = p1_time;
                             else
-                                LED_Control_OnOff_Limit = BtOff;
+                                pwron_time = p2_time;
                         }
                         // The stored value is in half units, so 9 shows as 4.5.
-                        LED_Control_OnOff_Limit /= 2;
-                        frmTmr.SetPwrOnTime(LED_Control_OnOff_Limit);
+                        pwron_time /= 2;
+                        frmTmr.SetPwrOnTime(pwron_time);
                     }
                     else
                         read_err = true;
@@ -927,7 +927,7 @@ namespace WindowsFormsApplication_TalraVio
             else if (res >= 7100)
             {
                 vol = 7600 - res;
-                vol = vol; vol /= 500;
+                vol /= 500;
                 vol += 47;
             }
             else if (res >= 6100)

@@ -107,21 +107,21 @@ namespace WindowsFormsApplication_TalraVio
                     if (NFC_CPR30.rspDataRDMBLOCK != null && NFC_CPR30.rspDataRDMBLOCK.Length >= 3)
                     {
 
-                        byte by_l = NFC_CPR30.rspDataRDMBLOCK[0];
-                        byte by_h = NFC_CPR30.rspDataRDMBLOCK[1];
+                        byte Ver = NFC_CPR30.rspDataRDMBLOCK[0];
+                        byte Rev = NFC_CPR30.rspDataRDMBLOCK[1];
 
-                        if ((by_l != 0xFF) && (by_h != 0xFF) && (by_l != 0) && (by_h != 0))
+                        if ((Ver != 0xFF) && (Rev != 0xFF) && (Ver != 0) && (Rev != 0))
                         {
                             HW_Rev_Read = NFC_CPR30.rspDataRDMBLOCK[2];
                         }
 
                         // 0xFF bytes are shown as 1 and 0, so an all-0xFF block reads as "1.0".
                         // Bytes 2 and 5 read as "2.5".
-                        if (by_l == 0xFF)
-                            by_l = 1;
-                        if (by_h == 0xFF)
-                            by_h = 0;
-                        string str = by_l.ToString() + "." + by_h.ToString();
+                        if (Ver == 0xFF)
+                            Ver = 1;
+                        if (Rev == 0xFF)
+                            Rev = 0;
+                        string str = Ver.ToString() + "." + Rev.ToString();
                         frmHomeCV.SetFwRevision(str);
                         frmHome.SetFwRevision(str);
                         frmMultRoad.SetFwRevision(str);
@@ -376,7 +376,7 @@ namespace WindowsFormsApplication_TalraVio
                 ushort loc_Iout_Set;
                 byte loc_TSens_Mid_Night;
                 byte loc_Dim_Mode;
-                ushort loc_Dali_Short_Addr;
+                ushort loc_DMX_Short_Addr;
                 byte loc_Dim_Curve;
 
                 byte loc_Dim_FailMod;
@@ -385,11 +385,8 @@ namespace WindowsFormsApplication_TalraVio
                 loc_Iout_Set = frmHome.GetIoutSet();
                 loc_TSens_Mid_Night = frmTmr.GetMidNight();
                 loc_Dim_Mode = frmHome.GetDimModeNFC();
-                loc_Dali_Short_Addr = frmDMX.Get_ShortAddr();
+                loc_DMX_Short_Addr = frmDMX.Get_ShortAddr();
                 loc_Dim_Curve = frmDMX.Get_DimCurve();
-                loc_Dim_FailMod = (byte)(0);
-                loc_Dim_FailLevel = 255;
-                loc_Dim_failTim = 0xFFFF;
                 frmDMX.Get_FailMode(out loc_Dim_FailMod, out loc_Dim_FailLevel, out loc_Dim_failTim);
 
                 decimal vOUT_Voltage = frmHomeCV.GetVoutSet();
@@ -417,7 +414,7 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         for (byte k = 0; k < 5; k++)
                         {
-                            double temp_D = (double)TsDimTim[k];
+                            double temp_D = TsDimTim[k];
                             temp_D /= (double)100;
                             TsDimTim[k] = (ushort)temp_D;
                         }
@@ -440,8 +437,8 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[index++] = (byte)(loc_Iout_Set);
                             tbuf[index++] = loc_Dim_Curve;
                             tbuf[index++] = 255;
-                            tbuf[index++] = (byte)(loc_Dali_Short_Addr >> 8);
-                            tbuf[index++] = (byte)(loc_Dali_Short_Addr);
+                            tbuf[index++] = (byte)(loc_DMX_Short_Addr >> 8);
+                            tbuf[index++] = (byte)(loc_DMX_Short_Addr);
                             tbuf[index++] = loc_Dim_FailMod;
                             tbuf[index++] = loc_Dim_FailLevel;
                             tbuf[index++] = (byte)(loc_Dim_failTim >> 8);
@@ -527,7 +524,7 @@ namespace WindowsFormsApplication_TalraVio
                             tbuf[index++] = (byte)(TsSlewRate);
                             if (loc_Dim_Mode == 15)
                             {
-                                tbuf[index++] = (byte)loc_TSens_Mid_Night;
+                                tbuf[index++] = loc_TSens_Mid_Night;
                             }
                         }
                         // One checksum covers both single-channel layouts.
@@ -544,10 +541,10 @@ namespace WindowsFormsApplication_TalraVio
                         ushort Iout_Set_subR3;
                         ushort Iout_Set_subR4;
 
-                        byte loc_Dim_FailMod_Subr1;
-                        byte loc_Dim_FailMod_Subr2;
-                        byte loc_Dim_FailMod_Subr3;
-                        byte loc_Dim_FailMod_Subr4;
+                        byte loc_Dim_FailLevel_Subr1;
+                        byte loc_Dim_FailLevel_Subr2;
+                        byte loc_Dim_FailLevel_Subr3;
+                        byte loc_Dim_FailLevel_Subr4;
                         ushort loc_DMX_addr;
                         byte loc_DMX_min_Level;
                         ushort loc_DMX_dim_fail_time;
@@ -559,10 +556,10 @@ namespace WindowsFormsApplication_TalraVio
                         Iout_Set_subR2 = Program.FrmMain.frmMultRoad.GetSubIoutSet(2);
                         Iout_Set_subR3 = Program.FrmMain.frmMultRoad.GetSubIoutSet(3);
                         Iout_Set_subR4 = Program.FrmMain.frmMultRoad.GetSubIoutSet(4);
-                        loc_Dim_FailMod_Subr1 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(1);
-                        loc_Dim_FailMod_Subr2 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(2);
-                        loc_Dim_FailMod_Subr3 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(3);
-                        loc_Dim_FailMod_Subr4 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(4);
+                        loc_Dim_FailLevel_Subr1 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(1);
+                        loc_Dim_FailLevel_Subr2 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(2);
+                        loc_Dim_FailLevel_Subr3 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(3);
+                        loc_Dim_FailLevel_Subr4 = Program.FrmMain.frmMultRoad_DMX.GetSubDmxFailLevel(4);
                         loc_DMX_addr = Program.FrmMain.frmMultRoad_DMX.GetDMXaddr();
                         loc_DMX_min_Level = Program.FrmMain.frmMultRoad_DMX.GetDMXminLev();
                         loc_DMX_dim_fail_time = Program.FrmMain.frmMultRoad_DMX.GetDmxFailTime();
@@ -577,7 +574,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[index++] = (byte)(Iout_Set_subR1 >> 8);
                         tbuf[index++] = (byte)(Iout_Set_subR1);
                         tbuf[index++] = (byte)(0xFF);
-                        tbuf[index++] = (byte)(loc_RelayDelay);
+                        tbuf[index++] = loc_RelayDelay;
                         tbuf[index++] = (byte)(loc_DMX_addr >> 8);		// DMX Addr..
                         tbuf[index++] = (byte)(loc_DMX_addr);
                         tbuf[index++] = (byte)(Iout_Set_subR2 >> 8);
@@ -586,19 +583,19 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[index++] = (byte)(Iout_Set_subR3);
                         tbuf[index++] = (byte)(Iout_Set_subR4 >> 8);
                         tbuf[index++] = (byte)(Iout_Set_subR4);
-                        tbuf[index++] = (byte)(loc_DMX_min_Level);
-                        tbuf[index++] = (byte)(loc_DMX_SynMode);
-                        tbuf[index++] = (byte)(loc_DMX_DimCurve);
-                        tbuf[index++] = (byte)(loc_DMX_FailMode);
+                        tbuf[index++] = loc_DMX_min_Level;
+                        tbuf[index++] = loc_DMX_SynMode;
+                        tbuf[index++] = loc_DMX_DimCurve;
+                        tbuf[index++] = loc_DMX_FailMode;
                         tbuf[index++] = (byte)(0xFF);
                         tbuf[index++] = (byte)(0xFF);
                         tbuf[index++] = (byte)(0xFF);
                         tbuf[index++] = (byte)(0xFF);
 
-                        tbuf[index++] = (byte)(loc_Dim_FailMod_Subr1);
-                        tbuf[index++] = (byte)(loc_Dim_FailMod_Subr2);
-                        tbuf[index++] = (byte)(loc_Dim_FailMod_Subr3);
-                        tbuf[index++] = (byte)(loc_Dim_FailMod_Subr4);
+                        tbuf[index++] = loc_Dim_FailLevel_Subr1;
+                        tbuf[index++] = loc_Dim_FailLevel_Subr2;
+                        tbuf[index++] = loc_Dim_FailLevel_Subr3;
+                        tbuf[index++] = loc_Dim_FailLevel_Subr4;
                         tbuf[index++] = (byte)(loc_DMX_dim_fail_time >> 8);
                         tbuf[index++] = (byte)(loc_DMX_dim_fail_time);
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
@@ -628,8 +625,8 @@ namespace WindowsFormsApplication_TalraVio
                         // those bytes stay 0xFF.
                         if (Program.FrmMain.tBtn_DMX.Visible == true)
                         {
-                            tbuf[index++] = (byte)(loc_Dali_Short_Addr >> 8);
-                            tbuf[index++] = (byte)(loc_Dali_Short_Addr);
+                            tbuf[index++] = (byte)(loc_DMX_Short_Addr >> 8);
+                            tbuf[index++] = (byte)(loc_DMX_Short_Addr);
                         }
                         // Byte 30 is 0x56 here, where the DALI and fixture blocks use 0x55.
                         tbuf[30] = 0x56;
@@ -771,9 +768,9 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[index++] = (byte)(loc_NTC_Lowrthr);
                         tbuf[index++] = (byte)(loc_NTC_Lowrres >> 8);
                         tbuf[index++] = (byte)(loc_NTC_Lowrres);
-                        tbuf[index++] = (byte)(loc_NTC_Sato);
-                        tbuf[index++] = (byte)(loc_NTC_Delt);
-                        tbuf[index++] = (byte)(en_flag_1);
+                        tbuf[index++] = loc_NTC_Sato;
+                        tbuf[index++] = loc_NTC_Delt;
+                        tbuf[index++] = en_flag_1;
                         tbuf[index++] = (byte)(0xFF);
                         tbuf[index++] = (byte)(loc_NTC_Shrdres >> 8);
                         tbuf[index++] = (byte)(loc_NTC_Shrdres);
@@ -824,16 +821,16 @@ namespace WindowsFormsApplication_TalraVio
                     for (byte k = 0; k < 14; k++)
                     {
                         decimal D_temp;
-                        D_temp = (decimal)CLO_DimLev[k];
+                        D_temp = CLO_DimLev[k];
                         D_temp *= (decimal)1024;
                         D_temp /= (decimal)100;
                         CLO_DimLev[k] = D_temp;
                     }
                     // Entries 10..13 repeat the level of entry 9.
-                    CLO_DimLev[10] = (decimal)CLO_DimLev[9];
-                    CLO_DimLev[11] = (decimal)CLO_DimLev[9];
-                    CLO_DimLev[12] = (decimal)CLO_DimLev[9];
-                    CLO_DimLev[13] = (decimal)CLO_DimLev[9];
+                    CLO_DimLev[10] = CLO_DimLev[9];
+                    CLO_DimLev[11] = CLO_DimLev[9];
+                    CLO_DimLev[12] = CLO_DimLev[9];
+                    CLO_DimLev[13] = CLO_DimLev[9];
 
                     // Times are capped at 50 before the multiplication by 1000, so the product
                     // stays at or below 50000, within 16 bits. Entries 9..13 are then forced to
@@ -992,9 +989,9 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // 255 means no power-on time is set, and the block is left alone. Otherwise block
                 // 98 gets FF FF t t.
-                byte i = frmTmr.GetPwrOnTime();
+                byte pwron = frmTmr.GetPwrOnTime();
                 bool b_need_write = false;
-                if (i != 255) b_need_write = true;
+                if (pwron != 255) b_need_write = true;
                 if (b_need_write == true)
                 {
                     if (NFC_CPR30.ReadBlock(98))
@@ -1002,8 +999,8 @@ namespace WindowsFormsApplication_TalraVio
                         byte[] buf_tmr = new byte[4];
                         buf_tmr[0] = 0xFF;
                         buf_tmr[1] = 0xFF;
-                        buf_tmr[2] = (byte)(i);
-                        buf_tmr[3] = (byte)(buf_tmr[2]);
+                        buf_tmr[2] = pwron;
+                        buf_tmr[3] = buf_tmr[2];
                         if ((buf_tmr[0] != NFC_CPR30.ReadByteFromBuf(0)) ||
                               (buf_tmr[1] != NFC_CPR30.ReadByteFromBuf(1)) ||
                               (buf_tmr[2] != NFC_CPR30.ReadByteFromBuf(2)) ||
@@ -1049,7 +1046,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (NFC_CPR30.ReadBlock(99))
                     {
-                        buf_tmr[3] = (byte)(buf_tmr[0]) ;
+                        buf_tmr[3] = buf_tmr[0];
                         buf_tmr[3] += buf_tmr[1];
                         buf_tmr[3] += buf_tmr[2] ;
                         if ((buf_tmr[0] != NFC_CPR30.ReadByteFromBuf(0)) ||
@@ -1084,19 +1081,19 @@ namespace WindowsFormsApplication_TalraVio
                         bool b_need_write = false;
                         for (byte i = 0; i < tbuf.Length; i++) tbuf[i] = 0xFF;
 
-                        tbuf[0] = (byte)frmDAL.Get_ShortAddr();
-                        tbuf[1] = (byte)frmDAL.Get_DimmCurve();
-                        tbuf[2] = (byte)frmDAL.Get_PowerOnLevel();
-                        tbuf[3] = (byte)frmDAL.Get_SystemFailureLevel();
-                        tbuf[4] = (byte)frmDAL.Get_MinimumLevel();
-                        tbuf[5] = (byte)frmDAL.Get_MaximumLevel();
-                        tbuf[6] = (byte)frmDAL.Get_FadeRate();
-                        tbuf[7] = (byte)frmDAL.Get_FadeTime();
+                        tbuf[0] = frmDAL.Get_ShortAddr();
+                        tbuf[1] = frmDAL.Get_DimmCurve();
+                        tbuf[2] = frmDAL.Get_PowerOnLevel();
+                        tbuf[3] = frmDAL.Get_SystemFailureLevel();
+                        tbuf[4] = frmDAL.Get_MinimumLevel();
+                        tbuf[5] = frmDAL.Get_MaximumLevel();
+                        tbuf[6] = frmDAL.Get_FadeRate();
+                        tbuf[7] = frmDAL.Get_FadeTime();
                         tbuf[8] = (byte)(0x00);
                         tbuf[9] = (byte)(0x00);
                         tbuf[10] = (byte)(0x00);
                         tbuf[11] = (byte)(0x00);
-                        tbuf[28] = (byte)(frmDAL.Get_EOF());
+                        tbuf[28] = frmDAL.Get_EOF();
                         tbuf[30] = 0x55;
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         for (byte i = 0; i < tbuf.Length; i++)
@@ -1207,10 +1204,10 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[11] = (byte)(L_ID_Number >> 16);
                         tbuf[12] = (byte)(L_ID_Number >> 8);
                         tbuf[13] = (byte)(L_ID_Number);
-                        tbuf[14] = (byte)(L_RetLife);
-                        tbuf[15] = (byte)(L_RetTemp);
-                        tbuf[16] = (byte)(L_MYear);
-                        tbuf[17] = (byte)(L_MWeek);
+                        tbuf[14] = L_RetLife;
+                        tbuf[15] = L_RetTemp;
+                        tbuf[16] = L_MYear;
+                        tbuf[17] = L_MWeek;
                         tbuf[18] = (byte)(L_InptPower >> 8);
                         tbuf[19] = (byte)(L_InptPower);
                         tbuf[20] = (byte)(L_InptPower_Min >> 8);
@@ -1224,7 +1221,7 @@ namespace WindowsFormsApplication_TalraVio
                         tbuf[26] = (byte)(L_LightOut >> 16);
                         tbuf[27] = (byte)(L_LightOut >> 8);
                         tbuf[28] = (byte)(L_LightOut);
-                        tbuf[29] = (byte)(L_CRI);
+                        tbuf[29] = L_CRI;
                         tbuf[30] = (byte)(0x55);
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         for (byte i = 0; i < tbuf.Length; i++)
@@ -1299,14 +1296,14 @@ namespace WindowsFormsApplication_TalraVio
                         // 29 DPS status, 30 0x55, 31 checksum.
                         tbuf[0] = (byte)(L_CCT >> 8);
                         tbuf[1] = (byte)(L_CCT);
-                        tbuf[2] = (byte)(L_DisTyp);
+                        tbuf[2] = L_DisTyp;
                         for (byte i = 0; i < 24; i++)
                         {
                             tbuf[i + 3] = buf_wr[i];
                         }
                         tbuf[27] = (byte)(L_REAST >> 8);
                         tbuf[28] = (byte)(L_REAST);
-                        tbuf[29] = (byte)(L_DPS_Sta);
+                        tbuf[29] = L_DPS_Sta;
                         tbuf[30] = (byte)(0x55);
                         tbuf[31] = CrcCheck.GetChecksum(tbuf, 0, 31);
                         for (byte i = 0; i < tbuf.Length; i++)
