@@ -28,7 +28,7 @@ namespace WindowsFormsApplication_TalraVio
                 // Byte 7 is set before the checksum. The checksum is computed from index 1,
                 // leaving out the leading 0x55, and stored in the last byte, so any change to the
                 // frame must come before that line.
-                byte[] brequeststatus = new byte[] { 0x55, 0x07, (byte)'P', 0xff, 0xff, 0xff, 0x20, 0x00, 0xff };
+                byte[] brequeststatus = new byte[] { 0x55, 0x07, CMD_SEL, 0xff, 0xff, 0xff, 0x20, 0x00, 0xff };
                 brequeststatus[7] = 0x05;
                 brequeststatus[8] = CrcCheck.GetChecksum(brequeststatus, 1, 8);
 
@@ -60,7 +60,7 @@ namespace WindowsFormsApplication_TalraVio
                 // received length comes out 0, and byte 2 is not 0x15. Failing here ends the pass
                 // at once, unlike the later steps, which only record an error.
                 if ((0 != rlen) && (0 == CrcCheck.GetChecksum(brcv, 1, rlen)) &&
-                    (0x15 != brcv[2]))
+                    (CMD_RESULT != brcv[MSG_STA]))
                 {
                     bStatus_USB_Read_In_Process++;
                     tmr_usb_Read_Prog.Interval = 5;
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 != rlen) && (0 == CrcCheck.GetChecksum(brcv, 1, rlen)) &&
-                    (0x15 != brcv[2]))
+                    (CMD_RESULT != brcv[MSG_STA]))
                 {
                     String mname = null;
 
@@ -127,10 +127,10 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (5 == bStatus_USB_Read_In_Process)
             {
-                byte[] brequestdimlowlevel = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, 0xec, 0xff };
+                byte[] brequestmaxminiout = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, CMD_ENTER, 0xff };
 
-                brequestdimlowlevel[7] = CrcCheck.GetChecksum(brequestdimlowlevel, 1, 7);
-                CBL_PRG.SendMessage(brequestdimlowlevel, 8);
+                brequestmaxminiout[7] = CrcCheck.GetChecksum(brequestmaxminiout, 1, 7);
+                CBL_PRG.SendMessage(brequestmaxminiout, 8);
 
                 bStatus_USB_Read_In_Process++;
                 tmr_usb_Read_Prog.Interval = 100;
@@ -144,7 +144,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 != rlen) && (0 == CrcCheck.GetChecksum(brcv, 1, rlen)) &&
-                    (0x15 != brcv[2]))
+                    (CMD_RESULT != brcv[MSG_STA]))
                 {
                     ushort temp, Iout_max;
 
@@ -170,10 +170,10 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (7 == bStatus_USB_Read_In_Process)
             {
-                byte[] brequestdimConst = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, 0xed, 0xff };
+                byte[] brequestiout = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, CMD_WREN, 0xff };
 
-                brequestdimConst[7] = CrcCheck.GetChecksum(brequestdimConst, 1, 7);
-                CBL_PRG.SendMessage(brequestdimConst, 8);
+                brequestiout[7] = CrcCheck.GetChecksum(brequestiout, 1, 7);
+                CBL_PRG.SendMessage(brequestiout, 8);
 
                 bStatus_USB_Read_In_Process++;
                 tmr_usb_Read_Prog.Interval = 100;
@@ -187,7 +187,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 != rlen) && (0 == CrcCheck.GetChecksum(brcv, 1, rlen)) &&
-                    (0x15 != brcv[2]))
+                    (CMD_RESULT != brcv[MSG_STA]))
                 {
                     ushort temp;
                     temp = brcv[8];
@@ -225,7 +225,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (9 == bStatus_USB_Read_In_Process)
             {
-                byte[] brequestdimMode = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, 0xea, 0xff };
+                byte[] brequestdimMode = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, CMD_MODE, 0xff };
 
                 brequestdimMode[7] = CrcCheck.GetChecksum(brequestdimMode, 1, 7);
                 CBL_PRG.SendMessage(brequestdimMode, 8);
@@ -242,7 +242,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 != rlen) && (0 == CrcCheck.GetChecksum(brcv, 1, rlen)) &&
-                    (0x15 != brcv[2]))
+                    (CMD_RESULT != brcv[MSG_STA]))
                 {
                     byte temp =  brcv[7];
 
@@ -278,7 +278,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (11 == bStatus_USB_Read_In_Process)
             {
-                byte[] brequestdimOffH = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, 0xe5, 0xff };
+                byte[] brequestdimOffH = new byte[] { 0x55, 0x06, 5, 0xff, 0xff, 0xff, CMD_DIM, 0xff };
 
                 brequestdimOffH[7] = CrcCheck.GetChecksum(brequestdimOffH, 1, 7);
                 CBL_PRG.SendMessage(brequestdimOffH, 8);
@@ -295,7 +295,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 != rlen) && (0 == CrcCheck.GetChecksum(brcv, 1, rlen)) &&
-                    (0x15 != brcv[2]))
+                    (CMD_RESULT != brcv[MSG_STA]))
                 {
                     ushort temp, offH;
 
@@ -394,7 +394,7 @@ namespace WindowsFormsApplication_TalraVio
             tmr_usb_Write_Prog.Stop();
             if (1 == bStatus_USB_Write_In_Process)
             {
-                byte[] brequeststatus = new byte[] { 0x55, 0x07, (byte)'P', 0xff, 0xff, 0xff, 0x20, 0x00, 0xff };
+                byte[] brequeststatus = new byte[] { 0x55, 0x07, CMD_SEL, 0xff, 0xff, 0xff, 0x20, 0x00, 0xff };
                 brequeststatus[7] = 0x05;
                 brequeststatus[8] = CrcCheck.GetChecksum(brequeststatus, 1, 8);
 
@@ -421,7 +421,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 != rlen) && (0 == CrcCheck.GetChecksum(brcv, 1, rlen)) &&
-                    (0x15 != brcv[2]))
+                    (CMD_RESULT != brcv[MSG_STA]))
                 {
                     bStatus_USB_Write_In_Process++;
                     tmr_usb_Write_Prog.Interval = 5;
@@ -438,7 +438,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // This frame is sent before any setting frame. Step 17 sends the same two payload
                 // bytes under another code after all settings are written.
-                byte[] prod_sec = new byte[] { 0x55, 0x08, (byte)'P', 0xff, 0xff, 0xff, 0xE0, 0x55, 0xAA, 0xff };
+                byte[] prod_sec = new byte[] { 0x55, 0x08, CMD_SEL, 0xff, 0xff, 0xff, CMD_ENTER1, PASS_WORD_L, PASS_WORD_H, 0xff };
 
                 prod_sec[9] = CrcCheck.GetChecksum(prod_sec, 1, 9);
                 CBL_PRG.SendMessage(prod_sec, 10);
@@ -457,7 +457,7 @@ namespace WindowsFormsApplication_TalraVio
                 // A bad reply only marks usb_set_res and the sequence goes on, so every later
                 // frame, including step 17, is still sent. The result is judged once at step 19.
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 // In every frame here byte 1 equals the frame length minus two; 0x1D is 29 for
                 // this 31-byte frame. Keep it in step with the array size when changing a frame.
-                byte[] prog_model = new byte[] { 0x55, 0x1D, (byte)'P', 0xff, 0xff, 0xff, 0xE9, 0xff, 0xff, 0xff,
+                byte[] prog_model = new byte[] { 0x55, 0x1D, CMD_SEL, 0xff, 0xff, 0xff, 0xE9, 0xff, 0xff, 0xff,
                                                                            0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff,
                                                                            0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff, 0xff,
                                                                            0xff, 0xff
@@ -504,7 +504,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;
@@ -517,7 +517,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 frmHome.GetIoutRang(out temp, out temp1);
 
-                byte[] prog_max_min_iout = new byte[] { 0x55, 0x0A, (byte)'P', 0xff, 0xff, 0xff, 0xEC, 0xff, 0xff, 0xff,
+                byte[] prog_max_min_iout = new byte[] { 0x55, 0x0A, CMD_SEL, 0xff, 0xff, 0xff, CMD_ENTER, 0xff, 0xff, 0xff,
                                                         0xff, 0xff
                                                       };
 
@@ -543,7 +543,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;
@@ -553,7 +553,7 @@ namespace WindowsFormsApplication_TalraVio
             else if (9 == bStatus_USB_Write_In_Process)
             {
                 ushort Iout_temp = frmHome.GetIoutSet();
-                byte[] header = new byte[] { 0x55, 0x08, (byte)'P', 0xff, 0xff, 0xff, 0xED, 0xff, 0xff, 0xff };
+                byte[] header = new byte[] { 0x55, 0x08, CMD_SEL, 0xff, 0xff, 0xff, CMD_WREN, 0xff, 0xff, 0xff };
 
                 header[7] = (byte)Iout_temp;
                 header[8] = (byte)(Iout_temp >> 8);
@@ -572,7 +572,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;
@@ -596,7 +596,7 @@ namespace WindowsFormsApplication_TalraVio
                 lowLevel *= 100;
                 uint temp_ll = (uint)Math.Round(lowLevel);
 
-                byte[] low_level = new byte[] { 0x55, 0x09, (byte)'P', 0xff, 0xff, 0xff, 0xE5, 0xff, 0xff, 0xff,
+                byte[] low_level = new byte[] { 0x55, 0x09, CMD_SEL, 0xff, 0xff, 0xff, CMD_DIM, 0xff, 0xff, 0xff,
                                                         0xff
                                               };
 
@@ -621,7 +621,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;
@@ -648,7 +648,7 @@ namespace WindowsFormsApplication_TalraVio
 
                 uint temp_hl = (uint)Math.Round(heighLevel);
 
-                byte[] high_level = new byte[] { 0x55, 0x09, (byte)'P', 0xff, 0xff, 0xff, 0xE5, 0xff, 0xff, 0xff,
+                byte[] high_level = new byte[] { 0x55, 0x09, CMD_SEL, 0xff, 0xff, 0xff, CMD_DIM, 0xff, 0xff, 0xff,
                                                         0xff
                                                };
 
@@ -670,7 +670,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;
@@ -690,7 +690,7 @@ namespace WindowsFormsApplication_TalraVio
                     frmHome.SetDimOff_H(0.2);
                 }
 
-                byte[] dim_mod = new byte[] { 0x55, 0x07, (byte)'P', 0xff, 0xff, 0xff, 0xEA, 0xff, 0xff,
+                byte[] dim_mod = new byte[] { 0x55, 0x07, CMD_SEL, 0xff, 0xff, 0xff, CMD_MODE, 0xff, 0xff,
                                                       };
 
                 dim_mod[7] = mode;
@@ -709,7 +709,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;
@@ -718,7 +718,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (17 == bStatus_USB_Write_In_Process)
             {
-                byte[] save_sram = new byte[] { 0x55, 0x08, (byte)'P', 0xff, 0xff, 0xff, 0xE1, 0x55, 0xAA, 0xff };
+                byte[] save_sram = new byte[] { 0x55, 0x08, CMD_SEL, 0xff, 0xff, 0xff, CMD_LEDF, PASS_WORD_L, PASS_WORD_H, 0xff };
                 save_sram[9] = CrcCheck.GetChecksum(save_sram, 1, 9);
                 CBL_PRG.SendMessage(save_sram, 10);
 
@@ -734,7 +734,7 @@ namespace WindowsFormsApplication_TalraVio
                 CBL_PRG.ReceiveMessage(brcv, ref rlen);
 
                 if ((0 == rlen) || (0 != CrcCheck.GetChecksum(brcv, 1, rlen)) ||
-                    (0x15 == brcv[2]))
+                    (CMD_RESULT == brcv[MSG_STA]))
                     usb_set_res = 3;
 
                 bStatus_USB_Write_In_Process++;

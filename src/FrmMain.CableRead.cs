@@ -46,7 +46,7 @@ namespace WindowsFormsApplication_TalraVio
             if (1 == bStatus_USB_Read_In_Process)
             {
                 //CMD0x15 select dimming mode "GO TO SUP &OA"
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0x20, 0, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, 0x20, 0, 0xFF };
                 // Byte 7 is the one-byte payload of this nine-byte frame. Byte 8 is reserved for
                 // the checksum filled in next.
                 arrBuf[7] = 0x00;
@@ -88,7 +88,7 @@ namespace WindowsFormsApplication_TalraVio
                     {
                         // Byte 2 equal to 0x15 marks a refused reply in every step. In this step
                         // neither outcome sets usb_read_res, so the sequence moves on regardless.
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                     }
@@ -101,7 +101,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // This request is answered in step 4, where byte 7 of the reply carries
                 // cbl_ch_num.
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -117,7 +117,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             // A channel count of 255 marks a single-channel driver, and any other
                             // value selects the multi-road path. If this reply fails,
@@ -155,7 +155,7 @@ namespace WindowsFormsApplication_TalraVio
                 // step 6 before the current read. Single-channel drivers skip step 6.
                 if (cur_is_multiroad)
                 {
-                    byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                    byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                     arrBuf[7] = 0xAC;
                     arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                     CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -179,7 +179,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                         else
@@ -204,7 +204,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // The reply to this request is parsed in step 8 as a 16-bit value in bytes 7 and
                 // 8.
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -220,7 +220,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             // 16-bit values arrive low byte first. For example, byte 7 = 0xF4 and
                             // byte 8 = 0x01 give 0x01F4 = 500.
@@ -297,7 +297,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             String str = null;
                             // Shorter replies (RecLen under 29) carry 20 name bytes, at bytes 7 to
@@ -411,7 +411,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             // Bytes 7 and 8 are the major and minor parts. A byte of 0xFF is
                             // replaced by 1 for the major part and 0 for the minor part, so a
@@ -470,7 +470,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // The reply holds two 16-bit limits: bytes 7-8 are the upper limit and bytes 9-10
                 // the lower limit.
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xEC, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_ENTER, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -486,7 +486,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -520,7 +520,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (15 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xEA, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_MODE, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -536,7 +536,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             // Byte 7 is the dim mode as stored in the driver.
                             byte DimMode = pRecBuf[7];
@@ -577,7 +577,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (17 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xE5, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_DIM, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -593,7 +593,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -650,7 +650,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (19 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xF4, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_NTCSET, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -666,41 +666,41 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        // The reply holds pwr_max in bytes 7-8, pwr_ref in bytes 9-10 and temp_ena
+                        // The reply holds NTC_TR in bytes 7-8, NTC_T in bytes 9-10 and temp_ena
                         // in byte 11.
-                        UInt16 pwr_max = 800;
-                        UInt16 pwr_ref = 650;
+                        UInt16 NTC_TR = 800;
+                        UInt16 NTC_T = 650;
                         UInt16 ambient_tmp = 0;
                         byte temp_ena = 50;
-                        byte temp_ref = 0;
-                        if (0x15 != pRecBuf[2])
+                        byte ch_id = 0;
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
-                            temp_ref = 0xE0;
+                            ch_id = 0xE0;
 
-                            pwr_max = pRecBuf[8];
-                            pwr_max <<= 8;
-                            pwr_max += pRecBuf[7];
+                            NTC_TR = pRecBuf[8];
+                            NTC_TR <<= 8;
+                            NTC_TR += pRecBuf[7];
                             // Integer division truncates: a raw 1505 becomes 150.
-                            pwr_max /= 10;  //unit is 100mA
+                            NTC_TR /= 10;  //unit is 100mA
 
-                            pwr_ref = pRecBuf[10];
-                            pwr_ref <<= 8;
-                            pwr_ref += pRecBuf[9];
-                            pwr_ref /= 10;  //unit is 100mA
+                            NTC_T = pRecBuf[10];
+                            NTC_T <<= 8;
+                            NTC_T += pRecBuf[9];
+                            NTC_T /= 10;  //unit is 100mA
 
                             temp_ena = pRecBuf[11];
-                            // Both values are held within 1..200, and pwr_ref is then capped at
-                            // pwr_max. For example, max 120 and ref 150 give ref 120.
-                            if (pwr_max > 200)
-                                pwr_max = 200;
-                            if (pwr_ref > 200)
-                                pwr_ref = 200;
-                            if (pwr_max < 1)
-                                pwr_max = 1;
-                            if (pwr_ref < 1)
-                                pwr_ref = 1;
-                            if (pwr_ref > pwr_max)
-                                pwr_ref = pwr_max;
+                            // Both values are held within 1..200, and NTC_T is then capped at
+                            // NTC_TR. For example, max 120 and ref 150 give ref 120.
+                            if (NTC_TR > 200)
+                                NTC_TR = 200;
+                            if (NTC_T > 200)
+                                NTC_T = 200;
+                            if (NTC_TR < 1)
+                                NTC_TR = 1;
+                            if (NTC_T < 1)
+                                NTC_T = 1;
+                            if (NTC_T > NTC_TR)
+                                NTC_T = NTC_TR;
                             // temp_ena outside 1..99 becomes 100, so both 0 and anything from 100
                             // to 255 map to 100.
                             if (temp_ena > 99)
@@ -716,29 +716,29 @@ namespace WindowsFormsApplication_TalraVio
                         {
                             // A refused reply is not recorded as a failure in this step. The zero
                             // powers and temp_ena 100 are still passed on to frmOTP below.
-                            pwr_max = 0;
-                            pwr_ref = 0;
+                            NTC_TR = 0;
+                            NTC_T = 0;
                             temp_ena = 100;
                         }
                         frmOTP.SetNTCena_CBL(temp_ena);
-                        // temp_ref is read back from frmOTP after the new temp_ena is set and
+                        // ch_id is read back from frmOTP after the new temp_ena is set and
                         // decides what follows. In a read run the page is only reset while
-                        // temp_ref is below 0xFF. In a verify run the comparison only happens
-                        // while temp_ref is above 0.
-                        temp_ref = frmOTP.GetNTCena(cur_is_multiroad);
+                        // ch_id is below 0xFF. In a verify run the comparison only happens
+                        // while ch_id is above 0.
+                        ch_id = frmOTP.GetNTCena(cur_is_multiroad);
 
                         if (read_by_btn)
                         {
                             //reset configuration for show on frmOTP
-                            if (temp_ref < 0xFF)
+                            if (ch_id < 0xFF)
                             {
-                                frmOTP.Reset_Config(pwr_max, pwr_ref, ambient_tmp, temp_ena);
+                                frmOTP.Reset_Config(NTC_TR, NTC_T, ambient_tmp, temp_ena);
                             }
                         }
                         else
                         {
                             //check configuration for show warning message
-                            if (temp_ref > 0)  
+                            if (ch_id > 0)  
                             {
                                 UInt16 chk1 = 200, chk2 = 200, chk3 = 0;
                                 byte chk4 = 100;
@@ -746,7 +746,7 @@ namespace WindowsFormsApplication_TalraVio
                                 // with the ambient value. The ambient value is not part of the
                                 // comparison.
                                 frmOTP.GetConfig(ref chk1, ref chk2, ref chk4, ref chk3);
-                                if (chk1 != pwr_max || chk2 != pwr_ref || chk4 != temp_ena)
+                                if (chk1 != NTC_TR || chk2 != NTC_T || chk4 != temp_ena)
                                     verify_fail = true;
                             }
                         }
@@ -789,7 +789,7 @@ namespace WindowsFormsApplication_TalraVio
                 if (TmrLoop <= 6)
                 {
                     //CMD0x26 read TS0 ~ TS7
-                    byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, 0xEE, 0xFF, 0xFF };
+                    byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, CMD_SATTIM, 0xFF, 0xFF };
                     arrBuf[7] = TmrLoop;
                     arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                     CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -800,7 +800,7 @@ namespace WindowsFormsApplication_TalraVio
                     if (TmrLoop == 7)
                     {
                         //CMD0x26 read midnight
-                        byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, 0xEE, 0xFF, 0xFF };
+                        byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, CMD_SATTIM, 0xFF, 0xFF };
                         arrBuf[7] = 0xF0;
                         arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                         CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -837,7 +837,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             // The slot number echoed in byte 7 decides where the values go, not
                             // TmrLoop. Slot 0 carries only the slew rate, and slots 1 to 6 fill
@@ -885,7 +885,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // Payload 0x00 asks for the header record. Its reply carries the enable byte in
                 // byte 8 and a 16-bit hour count in bytes 9-10.
-                byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, 0xF6, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, CMD_RAMP, 0xFF, 0xFF };
                 arrBuf[7] = 0x00;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -903,7 +903,7 @@ namespace WindowsFormsApplication_TalraVio
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
                         byte clo_ena = 0;
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             clo_ena = pRecBuf[8];
                             UInt16 item = pRecBuf[10];
@@ -952,7 +952,7 @@ namespace WindowsFormsApplication_TalraVio
                 if (TmrLoop <= 14)
                 {
                     //CMD0x26 read Dimlevel and Dim time
-                    byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, 0xF6, 0xFF, 0xFF };
+                    byte[] arrBuf = { 0x55, 7, 0x05, 0xFF, 0xFF, 0xFF, CMD_RAMP, 0xFF, 0xFF };
                     arrBuf[7] = TmrLoop;
                     arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                     CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -994,7 +994,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             byte Ts = pRecBuf[7];
                             UInt16 DimTimeSec = pRecBuf[9];
@@ -1029,7 +1029,7 @@ namespace WindowsFormsApplication_TalraVio
                 // code 0xF7 and the sub-index as payload comes first, then the limits read, then
                 // the set-value read. Payload 0x00 comes before the values filed under sub-index
                 // 0.
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                 arrBuf[7] = 0x00;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -1046,7 +1046,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                         else
@@ -1069,7 +1069,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (30 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xEC, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_ENTER, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1085,7 +1085,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1108,8 +1108,7 @@ namespace WindowsFormsApplication_TalraVio
                                 chk_Pmax = 999;
                             }
                                 
-                            // pwr_max here is the class member, not the local variable of step 20.
-                            // It receives either the value from bytes 11-12 or 999.
+                            // pwr_max receives either the value from bytes 11-12 or 999.
                             pwr_max = chk_Pmax;
 
                             frmAgi.SetNotes(pwr_max);
@@ -1137,7 +1136,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (32 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1153,7 +1152,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1212,7 +1211,7 @@ namespace WindowsFormsApplication_TalraVio
             else if (34 == bStatus_USB_Read_In_Process)
             {
                 // Payload 0x01 comes before the values filed under sub-index 1.
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                 arrBuf[7] = 0x01;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -1229,7 +1228,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                         else
@@ -1252,7 +1251,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (36 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xEC, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_ENTER, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1268,7 +1267,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1310,7 +1309,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (38 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1326,7 +1325,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1398,7 +1397,7 @@ namespace WindowsFormsApplication_TalraVio
             else if (40 == bStatus_USB_Read_In_Process)
             {
                 // Payload 0x02 comes before the values filed under sub-index 2.
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                 arrBuf[7] = 0x02;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -1415,7 +1414,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                         else
@@ -1438,7 +1437,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (42 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xEC, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_ENTER, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1454,7 +1453,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1493,7 +1492,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (44 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1509,7 +1508,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1581,7 +1580,7 @@ namespace WindowsFormsApplication_TalraVio
             else if (46 == bStatus_USB_Read_In_Process)
             {
                 // Payload 0x03 comes before the values filed under sub-index 3.
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                 arrBuf[7] = 0x03;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -1598,7 +1597,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                         else
@@ -1621,7 +1620,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (48 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xEC, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_ENTER, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1637,7 +1636,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1676,7 +1675,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (50 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1692,7 +1691,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1763,7 +1762,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // Payload 0x04 comes before the values filed under sub-index 4. Only frmSpl uses
                 // this sub-index.
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                 arrBuf[7] = 0x04;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
@@ -1780,7 +1779,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                         else
@@ -1803,7 +1802,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (54 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xEC, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_ENTER, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1819,7 +1818,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1854,7 +1853,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (56 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1870,7 +1869,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
@@ -1919,7 +1918,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 else
                 {
-                    byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                    byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                     // Payload 0xAD is sent with the same select code as the sub-index frames. Its
                     // reply is parsed in step 61 as a 16-bit DMX address.
                     arrBuf[7] = 0xAD;
@@ -1939,7 +1938,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                         }
                         else
@@ -1962,7 +1961,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (60 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -1978,7 +1977,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             byte item_ML = pRecBuf[7];
                             byte item_MH = pRecBuf[8];
@@ -2022,7 +2021,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (62 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                 // Payload 0xAE is answered in step 65, where byte 7 holds the DMX dim flag.
                 arrBuf[7] = 0xAE;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
@@ -2040,7 +2039,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
 
                         }
@@ -2064,7 +2063,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (64 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -2080,7 +2079,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             byte item_ML = pRecBuf[7];
                             // Only 0x55 counts as on. Every other byte, including 0xFF, becomes 0.
@@ -2129,7 +2128,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (66 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 7, 0x50, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF, 0xFF };
+                byte[] arrBuf = { 0x55, 7, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF, 0xFF };
                 // Payload 0xAF is answered in step 69 with the DMX fail-mode record.
                 arrBuf[7] = 0xAF;
                 arrBuf[8] = CrcCheck.GetChecksum(arrBuf, 1, 8);
@@ -2147,7 +2146,7 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
 
                         }
@@ -2171,7 +2170,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (68 == bStatus_USB_Read_In_Process)
             {
-                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                 CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                 bStatus_USB_Read_In_Process++;
@@ -2187,17 +2186,17 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
                             // The six fields sit at every other byte, from byte 7 to byte 17, and
                             // only those bytes are read. The reply must reach byte 17 to fill them
                             // all.
                             byte mode = pRecBuf[7];
-                            byte dim = pRecBuf[9];
-                            byte tim = pRecBuf[11];
-                            byte ramp = pRecBuf[13];
-                            byte min = pRecBuf[15];
-                            byte fault = pRecBuf[17];
+                            byte DmxOffLev1 = pRecBuf[9];
+                            byte DmxOffLev2 = pRecBuf[11];
+                            byte DmxOffLev3 = pRecBuf[13];
+                            byte DmxOffLev4 = pRecBuf[15];
+                            byte DmxOffTime = pRecBuf[17];
                             // Only 0x55 turns the fail mode on. Any other byte turns it off.
                             if (mode == 0x55)
                                 mode = 1;
@@ -2211,11 +2210,11 @@ namespace WindowsFormsApplication_TalraVio
                                     frmMultRoad_DMX.SetDmxFailMod(false);
                                 // Sub-levels 1 to 4 are taken in wire order from bytes 9, 11, 13
                                 // and 15.
-                                frmMultRoad_DMX.SetSubDmxFailLevel(1, dim);
-                                frmMultRoad_DMX.SetSubDmxFailLevel(2, tim);
-                                frmMultRoad_DMX.SetSubDmxFailLevel(3, ramp);
-                                frmMultRoad_DMX.SetSubDmxFailLevel(4, min);
-                                frmMultRoad_DMX.SetDmxFailTime(fault);
+                                frmMultRoad_DMX.SetSubDmxFailLevel(1, DmxOffLev1);
+                                frmMultRoad_DMX.SetSubDmxFailLevel(2, DmxOffLev2);
+                                frmMultRoad_DMX.SetSubDmxFailLevel(3, DmxOffLev3);
+                                frmMultRoad_DMX.SetSubDmxFailLevel(4, DmxOffLev4);
+                                frmMultRoad_DMX.SetDmxFailTime(DmxOffTime);
                             }
                             else
                             {
@@ -2227,11 +2226,11 @@ namespace WindowsFormsApplication_TalraVio
                                 if (frmSpl.Get_Write_Sta())
                                 {
                                     if (frmMultRoad_DMX.GetDmxFailMod() != ch ||
-                                        frmMultRoad_DMX.GetSubDmxFailLevel(1) != dim ||
-                                        frmMultRoad_DMX.GetSubDmxFailLevel(2) != tim ||
-                                        frmMultRoad_DMX.GetSubDmxFailLevel(3) != ramp ||
-                                        frmMultRoad_DMX.GetSubDmxFailLevel(4) != min ||
-                                        frmMultRoad_DMX.GetDmxFailTime() != fault)
+                                        frmMultRoad_DMX.GetSubDmxFailLevel(1) != DmxOffLev1 ||
+                                        frmMultRoad_DMX.GetSubDmxFailLevel(2) != DmxOffLev2 ||
+                                        frmMultRoad_DMX.GetSubDmxFailLevel(3) != DmxOffLev3 ||
+                                        frmMultRoad_DMX.GetSubDmxFailLevel(4) != DmxOffLev4 ||
+                                        frmMultRoad_DMX.GetDmxFailTime() != DmxOffTime)
                                         verify_fail = true;
                                 }
                             }
@@ -2266,7 +2265,7 @@ namespace WindowsFormsApplication_TalraVio
                 }
                 else
                 {
-                    byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, 0xE5, 0xFF };
+                    byte[] arrBuf = { 0x55, 6, 0x05, 0xFF, 0xFF, 0xFF, CMD_DIM, 0xFF };
                     arrBuf[7] = CrcCheck.GetChecksum(arrBuf, 1, 7);
                     CBL_PRG.SendMessage(arrBuf, (uint)(arrBuf[1] + 2));
                     bStatus_USB_Read_In_Process++;
@@ -2283,9 +2282,9 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     if (0 == CrcCheck.GetChecksum(pRecBuf, 1, RecLen))
                     {
-                        if (0x15 != pRecBuf[2])
+                        if (CMD_RESULT != pRecBuf[MSG_STA])
                         {
-                            byte cur_disable;
+                            byte chen;
                             UInt16 tmp16 = pRecBuf[8];
                             tmp16 <<= 8;
                             tmp16 += pRecBuf[7];
@@ -2295,14 +2294,14 @@ namespace WindowsFormsApplication_TalraVio
                             tmp16 += pRecBuf[9];
                             UInt16 cur_Off_H = tmp16;
                             // Byte 11 equal to 0xFF gives 1, and any other value gives 0.
-                            cur_disable = pRecBuf[11];
-                            if (cur_disable == 0xFF)
+                            chen = pRecBuf[11];
+                            if (chen == 0xFF)
                             {
-                                cur_disable = 1;
+                                chen = 1;
                             }
                             else
                             {
-                                cur_disable = 0;
+                                chen = 0;
                             }
                             // The scaling and caps match step 18: hundredths, low offset capped at
                             // 4 and high offset at 4.2. A raw 420 reads as 4 for the low value and
@@ -2320,7 +2319,7 @@ namespace WindowsFormsApplication_TalraVio
                             {
                                 frmAgi.SetDimOff_L(tmp_Off_L);
                                 frmAgi.SetDimOff_H(tmp_Off_H);
-                                frmAgi.SetDimOff_Enable(cur_disable);
+                                frmAgi.SetDimOff_Enable(chen);
                             }
                             else
                             {
@@ -2330,7 +2329,7 @@ namespace WindowsFormsApplication_TalraVio
                                 {
                                     if (frmAgi.GetDimOff_L() != tmp_Off_L ||
                                         frmAgi.GetDimOff_H() != tmp_Off_H ||
-                                        frmAgi.GetDimOff_Enable() != cur_disable)
+                                        frmAgi.GetDimOff_Enable() != chen)
                                         verify_fail = true;
                                 }
                             }

@@ -76,7 +76,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // Frames in states 3, 5, 27 and 31 carry 5 in byte 2 where the others carry
                 // CMD_SEL. They are also one byte shorter.
-                byte[] send_buf = { 0x55, 0x06, 5, 0xFF, 0xFF, 0xFF, 0xF7, 0xFF };
+                byte[] send_buf = { 0x55, 0x06, 5, 0xFF, 0xFF, 0xFF, CMD_SACN, 0xFF };
                 send_buf[7] = CrcCheck.GetChecksum(send_buf, 1, 7);
 
                 CBL_PRG.SendMessage(send_buf, 8);
@@ -817,7 +817,7 @@ namespace WindowsFormsApplication_TalraVio
             }
             else if (27 == bStatus_USB_Write_In_Process)
             {
-                byte[] send_buf = { 0x55, 0x06, 5, 0xFF, 0xFF, 0xFF, 0xED, 0xFF };
+                byte[] send_buf = { 0x55, 0x06, 5, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF };
                 send_buf[7] = CrcCheck.GetChecksum(send_buf, 1, 7);
 
                 CBL_PRG.SendMessage(send_buf, 8);
@@ -1526,11 +1526,11 @@ namespace WindowsFormsApplication_TalraVio
             else if (57 == bStatus_USB_Write_In_Process)
             {
                 // The DMX address is sent as a 16-bit value, low byte first.
-                UInt16 I_set = frmMultRoad_DMX.GetDMXaddr();
+                UInt16 DMXaddr = frmMultRoad_DMX.GetDMXaddr();
 
                 byte[] send_buf = { 0x55, 0x08, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF, 0xFF, 0xFF };
-                send_buf[7] = (byte)(I_set);
-                send_buf[8] = (byte)(I_set >> 8);
+                send_buf[7] = (byte)(DMXaddr);
+                send_buf[8] = (byte)(DMXaddr >> 8);
                 send_buf[9] = CrcCheck.GetChecksum(send_buf, 1, 9);
 
                 CBL_PRG.SendMessage(send_buf, 10);
@@ -1598,7 +1598,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 byte[] send_buf = { 0x55, 0x07, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_WREN, 0xFF, 0xFF };
                 // The DMX dimming value is cast to one byte.
-                send_buf[7] = (byte)(frmMultRoad_DMX.GetDMXdimCur());
+                send_buf[7] = frmMultRoad_DMX.GetDMXdimCur();
                 send_buf[8] = CrcCheck.GetChecksum(send_buf, 1, 8);
 
                 CBL_PRG.SendMessage(send_buf, 9);
@@ -1891,7 +1891,7 @@ namespace WindowsFormsApplication_TalraVio
             {
                 // Both paths end here with the fixed 0x55, 0xAA payload. Its reply is checked for
                 // CMD_RESULT like the setup steps.
-                byte[] send_buf = { 0x55, 0x08, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_LEDF, 0x55, 0xAA, 0xFF };
+                byte[] send_buf = { 0x55, 0x08, CMD_SEL, 0xFF, 0xFF, 0xFF, CMD_LEDF, PASS_WORD_L, PASS_WORD_H, 0xFF };
                 send_buf[9] = CrcCheck.GetChecksum(send_buf, 1, 9);
                 CBL_PRG.SendMessage(send_buf, 10);
                 bStatus_USB_Write_In_Process++;
