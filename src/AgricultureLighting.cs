@@ -705,13 +705,13 @@ namespace WindowsFormsApplication_TalraVio
             // If the XML failed to load, the document is empty, nothing matches, and the default
             // values below stay in place.
             XmlNodeList nl = xmlDocModelData.GetElementsByTagName("name");
-            XmlNode node_precision = null;
-            XmlNode node_min_LEDVol = null;
-            XmlNode node_max_LEDVol = null;
+            XmlNode model_drv_power = null;
+            XmlNode model_drv_iomax = null;
+            XmlNode model_drv_iomin = null;
 
-            uint precision;
-            uint min_LEDVol;
-            uint max_LEDVol;
+            uint ulPower;
+            uint ulIomax;
+            uint ulIomin;
             uint set_iout;
 
             foreach (XmlNode xn in nl)
@@ -738,35 +738,35 @@ namespace WindowsFormsApplication_TalraVio
 
                 if (temp_xmlData == temp_currentData)
                 {
-                    // A matching name element must be followed by precision, min and max elements
-                    // in that order. If name is the last child, node_precision is null and the
+                    // A matching name element must be followed by power, iomax and iomin elements
+                    // in that order. If name is the last child, model_drv_power is null and the
                     // next line throws. The first match wins because of the break.
-                    node_precision = xn.NextSibling;
-                    node_min_LEDVol = node_precision.NextSibling;
-                    node_max_LEDVol = node_min_LEDVol.NextSibling;
+                    model_drv_power = xn.NextSibling;
+                    model_drv_iomax = model_drv_power.NextSibling;
+                    model_drv_iomin = model_drv_iomax.NextSibling;
                     break;
                 }
             }
 
-            precision = 75;      // default    
-            min_LEDVol = 1050;   // default
-            max_LEDVol = 700;    // default
+            ulPower = 75;      // default    
+            ulIomax = 1050;   // default
+            ulIomin = 700;    // default
             set_iout = uiIout;
 
-            if ((node_precision != null) && (node_min_LEDVol != null) && (node_max_LEDVol != null))
+            if ((model_drv_power != null) && (model_drv_iomax != null) && (model_drv_iomin != null))
             {
                 try
                 {
-                    precision = Convert.ToUInt32(node_precision.InnerXml);
-                    min_LEDVol = Convert.ToUInt32(node_min_LEDVol.InnerXml);
-                    max_LEDVol = Convert.ToUInt32(node_max_LEDVol.InnerXml);
+                    ulPower = Convert.ToUInt32(model_drv_power.InnerXml);
+                    ulIomax = Convert.ToUInt32(model_drv_iomax.InnerXml);
+                    ulIomin = Convert.ToUInt32(model_drv_iomin.InnerXml);
                 }
 
                 catch
                 {
-                    precision = 0;
-                    min_LEDVol = 1050;   // default
-                    max_LEDVol = 700;    // default
+                    ulPower = 0;
+                    ulIomax = 1050;   // default
+                    ulIomin = 700;    // default
 
                 }
                 finally

@@ -148,8 +148,6 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         public void Set_ShortAddr(Byte adr)
         {
-            Byte tmp = adr;
-
             if (adr == 0xff)
             {
                 chkBox_ShortAddr.CheckState = CheckState.Unchecked;

@@ -259,8 +259,8 @@ namespace WindowsFormsApplication_TalraVio
             string drv_name_tmp = drv_name.Text;
             uint Vo_CC_max = 0;
             uint Vo_CC_min = 0;
-            uint Iout_max = 0;
-            uint Iout_min = 0;
+            uint Pout_max = 0;
+            uint Pout_min = 0;
             uint Max_Power = 0;
 
             // Every check runs and the last match wins. A model name containing more than one
@@ -384,14 +384,14 @@ namespace WindowsFormsApplication_TalraVio
                 round = Vo_CC_max;
                 round *= uiIout;
                 round /= 1000;
-                Iout_max = (uint)round;
-                if ((round - Iout_max) > 0.4) Iout_max++;
+                Pout_max = (uint)round;
+                if ((round - Pout_max) > 0.4) Pout_max++;
 
                 round = Vo_CC_min;
                 round *= uiIout;
                 round /= 1000;
-                Iout_min = (uint)round;
-                if ((round - Iout_min) > 0.4) Iout_min++;
+                Pout_min = (uint)round;
+                if ((round - Pout_min) > 0.4) Pout_min++;
             }
 
 
@@ -439,10 +439,10 @@ namespace WindowsFormsApplication_TalraVio
                 lab_TYK_MaxP_sub_1.Text = Pwr_rating.ToString() + " Watt";
                 // The labels size themselves to their text, so after new text each one is
                 // re-centred under its channel header.
-                int ce = lab_CH1.Left + (lab_CH1.Width / 2);
-                TYK_Iout_Range_sub_1.Left = ce - (TYK_Iout_Range_sub_1.Width / 2);
-                lab_TYK_MaxP_sub_1.Left = ce - (lab_TYK_MaxP_sub_1.Width / 2);
-                lab_TYK_VoRang_sub_1.Left = ce - (lab_TYK_VoRang_sub_1.Width / 2);
+                int middle = lab_CH1.Left + (lab_CH1.Width / 2);
+                TYK_Iout_Range_sub_1.Left = middle - (TYK_Iout_Range_sub_1.Width / 2);
+                lab_TYK_MaxP_sub_1.Left = middle - (lab_TYK_MaxP_sub_1.Width / 2);
+                lab_TYK_VoRang_sub_1.Left = middle - (lab_TYK_VoRang_sub_1.Width / 2);
             }
 
             if (index == 2)
@@ -460,10 +460,10 @@ namespace WindowsFormsApplication_TalraVio
 
                 lab_TYK_VoRang_sub_2.Text = Vo_MIN.ToString() + "-" + Vo_MAX.ToString() + " Vdc";
                 lab_TYK_MaxP_sub_2.Text = Pwr_rating.ToString() + " Watt";
-                int cf = lab_CH2.Left + (lab_CH2.Width / 2);
-                TYK_Iout_Range_sub_2.Left = cf - (TYK_Iout_Range_sub_2.Width / 2);
-                lab_TYK_MaxP_sub_2.Left = cf - (lab_TYK_MaxP_sub_2.Width / 2);
-                lab_TYK_VoRang_sub_2.Left = cf - (lab_TYK_VoRang_sub_2.Width / 2);
+                int middle = lab_CH2.Left + (lab_CH2.Width / 2);
+                TYK_Iout_Range_sub_2.Left = middle - (TYK_Iout_Range_sub_2.Width / 2);
+                lab_TYK_MaxP_sub_2.Left = middle - (lab_TYK_MaxP_sub_2.Width / 2);
+                lab_TYK_VoRang_sub_2.Left = middle - (lab_TYK_VoRang_sub_2.Width / 2);
             }
 
             if (index == 3)
@@ -481,10 +481,10 @@ namespace WindowsFormsApplication_TalraVio
 
                 lab_TYK_VoRang_sub_3.Text = Vo_MIN.ToString() + "-" + Vo_MAX.ToString() + " Vdc";
                 lab_TYK_MaxP_sub_3.Text = Pwr_rating.ToString() + " Watt";
-                int cg = lab_CH3.Left + (lab_CH3.Width / 2);
-                TYK_Iout_Range_sub_3.Left = cg - (TYK_Iout_Range_sub_3.Width / 2);
-                lab_TYK_MaxP_sub_3.Left = cg - (lab_TYK_MaxP_sub_3.Width / 2);
-                lab_TYK_VoRang_sub_3.Left = cg - (lab_TYK_VoRang_sub_3.Width / 2);
+                int middle = lab_CH3.Left + (lab_CH3.Width / 2);
+                TYK_Iout_Range_sub_3.Left = middle - (TYK_Iout_Range_sub_3.Width / 2);
+                lab_TYK_MaxP_sub_3.Left = middle - (lab_TYK_MaxP_sub_3.Width / 2);
+                lab_TYK_VoRang_sub_3.Left = middle - (lab_TYK_VoRang_sub_3.Width / 2);
 
 
             }
@@ -504,10 +504,10 @@ namespace WindowsFormsApplication_TalraVio
 
                 lab_TYK_VoRang_sub_4.Text = Vo_MIN.ToString() + "-" + Vo_MAX.ToString() + " Vdc";
                 lab_TYK_MaxP_sub_4.Text = Pwr_rating.ToString() + " Watt";
-                int ch = lab_CH4.Left + (lab_CH4.Width / 2);
-                TYK_Iout_Range_sub_4.Left = ch - (TYK_Iout_Range_sub_4.Width / 2);
-                lab_TYK_MaxP_sub_4.Left = ch - (lab_TYK_MaxP_sub_4.Width / 2);
-                lab_TYK_VoRang_sub_4.Left =ch - (lab_TYK_VoRang_sub_4.Width / 2);
+                int middle = lab_CH4.Left + (lab_CH4.Width / 2);
+                TYK_Iout_Range_sub_4.Left = middle - (TYK_Iout_Range_sub_4.Width / 2);
+                lab_TYK_MaxP_sub_4.Left = middle - (lab_TYK_MaxP_sub_4.Width / 2);
+                lab_TYK_VoRang_sub_4.Left =middle - (lab_TYK_VoRang_sub_4.Width / 2);
             }
         }
 

@@ -182,7 +182,7 @@ namespace WindowsFormsApplication_TalraVio
                     // b_ntc_cfg stays 0.
                     if (CrcCheck.GetChecksum(NFC_V2.ReadBuffer, 0, 32) == 0)
                     {
-                        b_ntc_cfg = (byte)NFC_V2.ReadBuffer[1];
+                        b_ntc_cfg = NFC_V2.ReadBuffer[1];
                     }
                 }
                 else

@@ -153,7 +153,6 @@ namespace WindowsFormsApplication_TalraVio
                         xNode = xmlDocVar.GetElementsByTagName("fw_ver")[0];
                         if (xNode != null)
                         {
-                            string tmpStr_fwver = xNode.InnerXml;
                             if (frmHome.Visible == true)
                                 frmHome.SetFwRevision(xNode.InnerXml);
                             else if (frmHomeCV.Visible == true)
@@ -273,15 +272,15 @@ namespace WindowsFormsApplication_TalraVio
                         }
                         else if (frmHomeCV.Visible == true)
                         {
-                            decimal tmp_imax, tmp_imin;
-                            tmp_imax = 0;
-                            tmp_imin = 0;
+                            decimal tmp_vmax, tmp_vmin;
+                            tmp_vmax = 0;
+                            tmp_vmin = 0;
                             xNode = xmlDocVar.GetElementsByTagName("vomax")[0];
                             if (xNode != null)
                             {
                                 try
                                 {
-                                    tmp_imax = Convert.ToDecimal(xNode.InnerXml);
+                                    tmp_vmax = Convert.ToDecimal(xNode.InnerXml);
                                 }
                                 catch { }
                             }
@@ -290,13 +289,13 @@ namespace WindowsFormsApplication_TalraVio
                             {
                                 try
                                 {
-                                    tmp_imin = Convert.ToDecimal(xNode.InnerXml);
+                                    tmp_vmin = Convert.ToDecimal(xNode.InnerXml);
                                 }
                                 catch { }
                             }
                             // The argument order here is min, max, the reverse of SetIoutRang(max,
-                            // min). The locals named tmp_imax and tmp_imin hold vomax and vomin.
-                            frmHomeCV.SetVoutRang(tmp_imin, tmp_imax);
+                            // min).
+                            frmHomeCV.SetVoutRang(tmp_vmin, tmp_vmax);
 
                             xNode = xmlDocVar.GetElementsByTagName("voset")[0];
                             if (xNode != null)
@@ -494,16 +493,15 @@ namespace WindowsFormsApplication_TalraVio
                                 }
                                 catch { }
                             }
-                            // Vmax and Vmin values reuse the local name tmp_ioset but are voltage
-                            // limits, per channel 0 to 3.
+                            // Vmax and Vmin values are voltage limits, per channel 0 to 3.
                             xNode = xmlDocVar.GetElementsByTagName("Vmax1")[0];
                             if (xNode != null)
                             {
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMax(0, tmp_ioset);
+                                    UInt16 tmp_vmax = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMax(0, tmp_vmax);
                                 }
                                 catch { }
                             }
@@ -513,8 +511,8 @@ namespace WindowsFormsApplication_TalraVio
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMax(1, tmp_ioset);
+                                    UInt16 tmp_vmax = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMax(1, tmp_vmax);
                                 }
                                 catch { }
                             }
@@ -524,8 +522,8 @@ namespace WindowsFormsApplication_TalraVio
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMax(2, tmp_ioset);
+                                    UInt16 tmp_vmax = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMax(2, tmp_vmax);
                                 }
                                 catch { }
                             }
@@ -535,8 +533,8 @@ namespace WindowsFormsApplication_TalraVio
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMax(3, tmp_ioset);
+                                    UInt16 tmp_vmax = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMax(3, tmp_vmax);
                                 }
                                 catch { }
                             }
@@ -546,8 +544,8 @@ namespace WindowsFormsApplication_TalraVio
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMin(0, tmp_ioset);
+                                    UInt16 tmp_vmin = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMin(0, tmp_vmin);
                                 }
                                 catch { }
                             }
@@ -557,8 +555,8 @@ namespace WindowsFormsApplication_TalraVio
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMin(1, tmp_ioset);
+                                    UInt16 tmp_vmin = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMin(1, tmp_vmin);
                                 }
                                 catch { }
                             }
@@ -568,8 +566,8 @@ namespace WindowsFormsApplication_TalraVio
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMin(2, tmp_ioset);
+                                    UInt16 tmp_vmin = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMin(2, tmp_vmin);
                                 }
                                 catch { }
                             }
@@ -579,8 +577,8 @@ namespace WindowsFormsApplication_TalraVio
                                 try
                                 {
 
-                                    UInt16 tmp_ioset = Convert.ToUInt16(xNode.InnerXml);
-                                    frmAgi.SetVoMin(3, tmp_ioset);
+                                    UInt16 tmp_vmin = Convert.ToUInt16(xNode.InnerXml);
+                                    frmAgi.SetVoMin(3, tmp_vmin);
                                 }
                                 catch { }
                             }
@@ -925,14 +923,14 @@ namespace WindowsFormsApplication_TalraVio
                                 // Each tmrDimNum element is read by position. The next sibling
                                 // holds the level and the one after it holds the time. Numbers 1
                                 // to 6 fill slots 0 to 5. Number 7 has a different layout: its
-                                // first sibling goes to tmp_FadeTim and its second to tmp_pwrOnTm.
+                                // first sibling goes to tmp_pwron_time and its second to tmp_midnight.
                                 // Reordering the sibling elements in the file changes which value
                                 // lands where.
                                 XmlNodeList nodeList = xmlDocVar.GetElementsByTagName("tmrDimNum");
                                 string[] tmp_TmrDimLev = new string[6];
                                 string[] tmp_TmrDimTim = new string[6];
-                                string tmp_FadeTim = null;
-                                string tmp_pwrOnTm = null;
+                                string tmp_pwron_time = null;
+                                string tmp_midnight = null;
                                 foreach (XmlNode xNode1 in nodeList)
                                 {
                                     try
@@ -965,11 +963,11 @@ namespace WindowsFormsApplication_TalraVio
                                             // The second sibling is later read with
                                             // Convert.ToInt16 as a combo index, so it is expected
                                             // to be an integer.
-                                            tmp_FadeTim = xNode1.NextSibling.InnerXml;
-                                            tmp_pwrOnTm = xNode1.NextSibling.NextSibling.InnerXml;
+                                            tmp_pwron_time = xNode1.NextSibling.InnerXml;
+                                            tmp_midnight = xNode1.NextSibling.NextSibling.InnerXml;
                                             string decimalSeparator = System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
-                                            tmp_FadeTim = tmp_FadeTim.Replace(".", decimalSeparator);
-                                            tmp_FadeTim = tmp_FadeTim.Replace(",", decimalSeparator);
+                                            tmp_pwron_time = tmp_pwron_time.Replace(".", decimalSeparator);
+                                            tmp_pwron_time = tmp_pwron_time.Replace(",", decimalSeparator);
                                         }
 
                                     }
@@ -1150,7 +1148,7 @@ namespace WindowsFormsApplication_TalraVio
                                                                 ((MakeNumericUpDown)jj).Value = Convert.ToDecimal(tmp_TmrDimTim[5]);
                                                                 break;
                                                             case "PwrOnTime_Pcnt":
-                                                                ((MakeNumericUpDown)jj).Value = Convert.ToDecimal(tmp_FadeTim);
+                                                                ((MakeNumericUpDown)jj).Value = Convert.ToDecimal(tmp_pwron_time);
                                                                 break;
                                                         }
                                                     }
@@ -1216,10 +1214,10 @@ namespace WindowsFormsApplication_TalraVio
                                                                 ((MakeNumericUpDown)jj).Value = Convert.ToDecimal(tmp_TmrDimTim[5]);
                                                                 break;
                                                             case "PwrOnTime_Mid":
-                                                                ((MakeNumericUpDown)jj).Value = Convert.ToDecimal(tmp_FadeTim);
+                                                                ((MakeNumericUpDown)jj).Value = Convert.ToDecimal(tmp_pwron_time);
                                                                 break;
                                                             case "MidNight_Set":
-                                                                ((MakeComboBox)jj).SelectedIndex = Convert.ToInt16(tmp_pwrOnTm);
+                                                                ((MakeComboBox)jj).SelectedIndex = Convert.ToInt16(tmp_midnight);
                                                                 break;
                                                         }
                                                     }

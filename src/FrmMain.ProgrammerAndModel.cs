@@ -405,21 +405,21 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         private void UI_change_by_ModuleNome_NFC(string str, byte hw_ver, string hw_cfg)
         {
-            bool b = true;	// 模拟1
-            bool c = true;	// 模拟2
-            bool e = true;	// PWM
-            bool f = true;	// 定时调光
-            bool g = true;	//turn off
-            bool s = true;  //max min enable
-            bool x = false;
-            bool y = true;
-            bool aa = true;
-            bool bb = true;
-            bool cc = false;
-            bool dd = false;
-            bool ee = false;
-            bool ff = false;
-            bool gg = false;
+            bool ana9_visible = true;	// 模拟1
+            bool ana10_visible = true;	// 模拟2
+            bool pwm_visible = true;	// PWM
+            bool tmr_mode_visible = true;	// 定时调光
+            bool dim_off_visible = true;	//turn off
+            bool maxmin_lev_visible = true;  //max min enable
+            bool dps_visible = false;
+            bool otp_visible = true;
+            bool tmr_page_visible = true;
+            bool clo_visible = true;
+            bool dal_visible = false;
+            bool lum_info_visible = false;
+            bool dmx_visible = false;
+            bool multiroad_dmx_visible = false;
+            bool toolstrip_autoscroll = false;
 
             this.GropBox_EOF_visible = true;
 
@@ -460,23 +460,23 @@ namespace WindowsFormsApplication_TalraVio
                     frmSpl.Visible = false;
                     frmAgi.Visible = false;
 
-                    y = false;  //closed OTP for CV drver
-                    aa = false;  //hide timer dimming
-                    bb = false;  //hide CLO
+                    otp_visible = false;  //closed OTP for CV drver
+                    tmr_page_visible = false;  //hide timer dimming
+                    clo_visible = false;  //hide CLO
 
                     // On CV models, "-AR" hides the max/min level controls and shows the DAL page
                     // with a physical minimum level of 1.
                     if (str.Contains("-AR"))
                     {
-                        s = false;
-                        cc = true;
+                        maxmin_lev_visible = false;
+                        dal_visible = true;
                         GropBox_EOF_visible = false;
                         frmDAL.Set_PhyMinLev(1);
                     }
 
                     if (str.Contains("-MR"))
                     {
-                        ee = true;
+                        dmx_visible = true;
                     }
 
                     if (str.Contains("-AR"))
@@ -514,12 +514,12 @@ namespace WindowsFormsApplication_TalraVio
                     frmAgi.Visible = false;
 
 
-                    aa = false;
-                    cc = true;
-                    x = true;
-                    dd = true;
+                    tmr_page_visible = false;
+                    dal_visible = true;
+                    dps_visible = true;
+                    lum_info_visible = true;
                     GropBox_EOF_visible = false;
-                    gg = true;
+                    toolstrip_autoscroll = true;
 
                     if (str.Contains("TYKT"))
                         frmMultRoad.SetSubEnaSta(2);
@@ -540,10 +540,10 @@ namespace WindowsFormsApplication_TalraVio
                     frmAgi.Visible = false;
 
 
-                    aa = false;
-                    cc = true;
-                    x = false;
-                    dd = true;
+                    tmr_page_visible = false;
+                    dal_visible = true;
+                    dps_visible = false;
+                    lum_info_visible = true;
                     GropBox_EOF_visible = false;
 
                     if (str.Contains("600W"))
@@ -568,18 +568,18 @@ namespace WindowsFormsApplication_TalraVio
 
                     if (str.Contains("-AR"))
                     {
-                        aa = false;
-                        bb = false;
+                        tmr_page_visible = false;
+                        clo_visible = false;
 
                         // "-AR" first clears every dimming mode and then leaves only DIM1,
                         // labelled DALI. The model-specific blocks below turn modes back on.
-                        b = false;
-                        c = false;
-                        e = false;
-                        f = false;
-                        g = false;
+                        ana9_visible = false;
+                        ana10_visible = false;
+                        pwm_visible = false;
+                        tmr_mode_visible = false;
+                        dim_off_visible = false;
 
-                        b = true;
+                        ana9_visible = true;
                         ana9_str = "DALI";
                         frmDAL.Set_PhyMinLev(170);
 
@@ -588,29 +588,29 @@ namespace WindowsFormsApplication_TalraVio
                         if (hw_ver == 0x09)
                             // hw_ver==9 是最新的硬件板
                         {
-                            aa = true;
-                            bb = true;
-                            cc = true;
+                            tmr_page_visible = true;
+                            clo_visible = true;
+                            dal_visible = true;
 
                             GropBox_EOF_visible = false;
 
                             // DIM1为DALI
-                            b = true;
+                            ana9_visible = true;
                             ana9_str = "DALI";
 
                             // 定时调光和DALI共存
-                            f = true;
+                            tmr_mode_visible = true;
                             tmr_text = "Timer/DALI";
                         }
 
                         //DAX
                         if (str.Contains("DAX"))
                         {
-                            aa = true;
-                            bb = true;
-                            cc = true;
-                            dd = true;
-                            x = true;
+                            tmr_page_visible = true;
+                            clo_visible = true;
+                            dal_visible = true;
+                            lum_info_visible = true;
+                            dps_visible = true;
 
                             if (str.Contains("-V"))
                             {
@@ -618,23 +618,23 @@ namespace WindowsFormsApplication_TalraVio
                             }
 
                             // DIM1为DALI
-                            b = true;
+                            ana9_visible = true;
                             ana9_str = "DALI";
 
                             // 定时调光和DALI共存
-                            f = true;
+                            tmr_mode_visible = true;
                             tmr_text = "Timer/DALI";
                         }
 
                         //-D
                         if (str.Contains("-D"))
                         {
-                            aa = true;
-                            bb = true;
-                            cc = true;
-                            dd = true;
-                            x = true;
-                            gg = true;
+                            tmr_page_visible = true;
+                            clo_visible = true;
+                            dal_visible = true;
+                            lum_info_visible = true;
+                            dps_visible = true;
+                            toolstrip_autoscroll = true;
 
                             if (str.Contains("-V"))
                             {
@@ -642,52 +642,52 @@ namespace WindowsFormsApplication_TalraVio
                             }
 
                             // DIM1为DALI
-                            b = true;
+                            ana9_visible = true;
                             ana9_str = "DALI";
 
                             // 定时调光和DALI共存
-                            f = true;
+                            tmr_mode_visible = true;
                             tmr_text = "Timer/DALI";
                         }
 
                         //EL
                         if (str.Contains("EL"))
                         {
-                            aa = true;
-                            bb = true;
-                            cc = true;
-                            dd = true;
-                            x = true;
+                            tmr_page_visible = true;
+                            clo_visible = true;
+                            dal_visible = true;
+                            lum_info_visible = true;
+                            dps_visible = true;
 
                             // DIM1为DALI
-                            b = true;
+                            ana9_visible = true;
                             ana9_str = "DALI";
 
                             // 定时调光和DALI共存
-                            f = true;
+                            tmr_mode_visible = true;
                             tmr_text = "Timer/DALI";
                         }
 
                         //AP-D
                         if (str.Contains("APD"))
                         {
-                            aa = true;
-                            bb = true;
-                            cc = true;
-                            dd = true;
-                            x = true;
-                            g = true;
+                            tmr_page_visible = true;
+                            clo_visible = true;
+                            dal_visible = true;
+                            lum_info_visible = true;
+                            dps_visible = true;
+                            dim_off_visible = true;
 
                             // DIM1为0-9V/DALI
-                            b = true;
+                            ana9_visible = true;
                             ana9_str = "0-9V/DALI";
 
                             // DIM2为0-10V/DALI
-                            c = true;
+                            ana10_visible = true;
                             ana10_str = "0-10V/DALI";
 
                             // 定时调光和DALI和0-10V共存
-                            f = true;
+                            tmr_mode_visible = true;
                             tmr_text = "Timer/DALI";
                         }
                     }
@@ -697,17 +697,17 @@ namespace WindowsFormsApplication_TalraVio
                     // left, labelled DMX, and the DMX page is shown.
                     if (str.Contains("-MR"))
                     {
-                        aa = false;
-                        bb = false;
+                        tmr_page_visible = false;
+                        clo_visible = false;
 
-                        ee = true;
+                        dmx_visible = true;
 
-                        c = false;
-                        e = false;
-                        f = false;
-                        g = false;
+                        ana10_visible = false;
+                        pwm_visible = false;
+                        tmr_mode_visible = false;
+                        dim_off_visible = false;
 
-                        b = true;
+                        ana9_visible = true;
                         ana9_str = "DMX";
                     }
 
@@ -715,14 +715,14 @@ namespace WindowsFormsApplication_TalraVio
                     // it overrides "-AR" and "-MR" for these modes.
                     if (str.Contains("-TR"))
                     {
-                        c = false;
-                        e = false;
-                        g = false;
+                        ana10_visible = false;
+                        pwm_visible = false;
+                        dim_off_visible = false;
 
-                        b = true;
+                        ana9_visible = true;
                         ana9_str = "NoneDim";
 
-                        f = true;
+                        tmr_mode_visible = true;
                         tmr_text = "Timer";
                     }
 
@@ -744,49 +744,49 @@ namespace WindowsFormsApplication_TalraVio
                 frmSpl.Visible = false;
                 frmAgi.Visible = false;
 
-                aa = false;
-                cc = true;
-                x = true;
-                dd = true;
+                tmr_page_visible = false;
+                dal_visible = true;
+                dps_visible = true;
+                lum_info_visible = true;
                 GropBox_EOF_visible = false;
-                gg = true;
+                toolstrip_autoscroll = true;
             }
 
             // frmMultRoad is only left visible on the TYK, SLS and non-"NC" branches, so the
             // multi-road DMX button follows those branches.
             if (frmMultRoad.Visible)
             {
-                ff = true;
+                multiroad_dmx_visible = true;
             }
             else
             {
-                ff = false;
+                multiroad_dmx_visible = false;
             }
 
-            ToolStripPanel.AutoScroll = gg;
+            ToolStripPanel.AutoScroll = toolstrip_autoscroll;
 
             // These run even when frmHome is hidden, so its dimming-mode state always matches the
             // detected model. The mode buttons are re-ranged only after all visibility changes are
             // made.
-            frmHome.SetDimModeAnaVisibe(0x09, b, ana9_str);
-            frmHome.SetDimModeAnaVisibe(0x0A, c, ana10_str);
-            frmHome.SetDimModePwmVisibe(e);
-            frmHome.SetDimModeTmrVisibe(f, tmr_text);
-            frmHome.SetDimOFFVisibe(g);
+            frmHome.SetDimModeAnaVisibe(0x09, ana9_visible, ana9_str);
+            frmHome.SetDimModeAnaVisibe(0x0A, ana10_visible, ana10_str);
+            frmHome.SetDimModePwmVisibe(pwm_visible);
+            frmHome.SetDimModeTmrVisibe(tmr_mode_visible, tmr_text);
+            frmHome.SetDimOFFVisibe(dim_off_visible);
 
             frmHome.ReRangeDimModeIco();
-            frmHomeCV.SetMaxMinLevVisibe(s);
+            frmHomeCV.SetMaxMinLevVisibe(maxmin_lev_visible);
 
             frmDAL.Set_EOF_Visible(GropBox_EOF_visible);
 
-            tBtn_DPS.Visible = x;
-            tBtn_OTP.Visible = y;
-            tBtn_TMR.Visible = aa;
-            tBtn_CLO.Visible = bb;
-            tBtn_DAL.Visible = cc;
-            tBtn_LumInfo.Visible = dd;
-            tBtn_DMX.Visible = ee;
-            tBtn_MultiRoad_DMX.Visible = ff;
+            tBtn_DPS.Visible = dps_visible;
+            tBtn_OTP.Visible = otp_visible;
+            tBtn_TMR.Visible = tmr_page_visible;
+            tBtn_CLO.Visible = clo_visible;
+            tBtn_DAL.Visible = dal_visible;
+            tBtn_LumInfo.Visible = lum_info_visible;
+            tBtn_DMX.Visible = dmx_visible;
+            tBtn_MultiRoad_DMX.Visible = multiroad_dmx_visible;
 
             /* Setting in DMX Main Board Form */
             frmMultRoad_DMX.SetDMXsynMod(false);
@@ -794,25 +794,24 @@ namespace WindowsFormsApplication_TalraVio
         }
 
         /// <summary>
-        /// Cable counterpart of the NFC layout selection. Here s, x and y control the OTP, timer
-        /// and CLO buttons, not the meanings they have in the NFC method.
+        /// Cable counterpart of the NFC layout selection.
         /// </summary>
         private void UI_change_by_ModuleNome_CBL(string str, byte chn_num, byte ui_select)
         {
-            bool b = true;	// 模拟1
-            bool c = true;	// 模拟2
-            bool e = true;	// PWM
-            bool f = true;	// 定时调光
-            bool g = true;	//turn off
+            bool ana9_visible = true;	// 模拟1
+            bool ana10_visible = true;	// 模拟2
+            bool pwm_visible = true;	// PWM
+            bool tmr_mode_visible = true;	// 定时调光
+            bool dim_off_visible = true;	//turn off
 
-            bool s = true;  // 过热保护，开
-            bool x = true;  // 定时调光，开
-            bool y = true;  // CLO, 开
+            bool otp_visible = true;  // 过热保护，开
+            bool tmr_page_visible = true;  // 定时调光，开
+            bool clo_visible = true;  // CLO, 开
 
-            bool aa = false;
-            bool bb = false;
-            bool cc = false;
-            bool dd = false;   // 多路调光软件
+            bool dal_visible = false;
+            bool lum_info_visible = false;
+            bool dmx_visible = false;
+            bool multiroad_dmx_visible = false;   // 多路调光软件
 
             GropBox_EOF_visible = false;
 
@@ -869,7 +868,7 @@ namespace WindowsFormsApplication_TalraVio
                     frmMultRoad_DMX.DMX_CH_Set(frmSpl.GetChn_Qua());
                     frmSpl.SetDrvModel(str);
 
-                    dd = true;
+                    multiroad_dmx_visible = true;
                 }
                 else if (frmAgi.Visible)
                 {
@@ -884,9 +883,9 @@ namespace WindowsFormsApplication_TalraVio
 
                 // Multi-channel cable drivers get no thermal protection, timer or CLO pages, and
                 // those forms are hidden as well as their buttons.
-                s = false;  // 过热保护，关
-                x = false;  // 定时调光，关
-                y = false;  // CLO, 关
+                otp_visible = false;  // 过热保护，关
+                tmr_page_visible = false;  // 定时调光，关
+                clo_visible = false;  // CLO, 关
 
                 frmCLO.Visible = false;
                 frmOTP.Visible = false;
@@ -895,24 +894,24 @@ namespace WindowsFormsApplication_TalraVio
             }
             /*设置Dim模式的UI变化***********************************/
 
-            frmHome.SetDimModeAnaVisibe(0x09, b, ana9_str);
-            frmHome.SetDimModeAnaVisibe(0x0A, c, ana10_str);
-            frmHome.SetDimModePwmVisibe(e);
+            frmHome.SetDimModeAnaVisibe(0x09, ana9_visible, ana9_str);
+            frmHome.SetDimModeAnaVisibe(0x0A, ana10_visible, ana10_str);
+            frmHome.SetDimModePwmVisibe(pwm_visible);
 
-            frmHome.SetDimModeTmrVisibe(f, tmr_text);
-            frmHome.SetDimOFFVisibe(g);
+            frmHome.SetDimModeTmrVisibe(tmr_mode_visible, tmr_text);
+            frmHome.SetDimOFFVisibe(dim_off_visible);
 
             frmHome.ReRangeDimModeIco();
 
             frmDAL.Set_EOF_Visible(GropBox_EOF_visible);
 
-            tBtn_OTP.Visible = s;
-            tBtn_TMR.Visible = x;
-            tBtn_CLO.Visible = y;
-            tBtn_DAL.Visible = aa;
-            tBtn_LumInfo.Visible = bb;
-            tBtn_DMX.Visible = cc;
-            tBtn_MultiRoad_DMX.Visible = dd;
+            tBtn_OTP.Visible = otp_visible;
+            tBtn_TMR.Visible = tmr_page_visible;
+            tBtn_CLO.Visible = clo_visible;
+            tBtn_DAL.Visible = dal_visible;
+            tBtn_LumInfo.Visible = lum_info_visible;
+            tBtn_DMX.Visible = dmx_visible;
+            tBtn_MultiRoad_DMX.Visible = multiroad_dmx_visible;
 
             /* Setting in DMX Main Board Form */
             frmMultRoad_DMX.CBL_PRG_Invisible(false);
@@ -1057,11 +1056,11 @@ namespace WindowsFormsApplication_TalraVio
                         {
                             // A reply with byte 2 equal to 0x15 is not read as a version, and the
                             // timer is left running so the query repeats.
-                            if (cbl_rx_buf[2] != 0x15)
+                            if (cbl_rx_buf[MSG_STA] != CMD_RESULT)
                             {
-                                byte ver_h = cbl_rx_buf[7];
-                                byte ver_l = cbl_rx_buf[8];
-                                byte ver_f = cbl_rx_buf[9];
+                                byte ver_h = cbl_rx_buf[MSG_DATA0];
+                                byte ver_l = cbl_rx_buf[MSG_DATA1];
+                                byte ver_f = cbl_rx_buf[MSG_DATA2];
 
                                 // Three version bytes at offsets 7, 8 and 9 are joined with dots.
                                 // For example, 1, 4 and 2 show as "Cable programmer version 1.4.2"

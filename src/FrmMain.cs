@@ -426,12 +426,12 @@ namespace WindowsFormsApplication_TalraVio
                 {
                     this.set_ok_flag(false);
 
-                    OfflineCfg fox = new OfflineCfg();
-                    fox.StartPosition = FormStartPosition.CenterParent;
-                    if (fox.ShowDialog() == DialogResult.OK)
+                    OfflineCfg frmOfflineCfg = new OfflineCfg();
+                    frmOfflineCfg.StartPosition = FormStartPosition.CenterParent;
+                    if (frmOfflineCfg.ShowDialog() == DialogResult.OK)
                     {
                         // 使用 OfflineCfg 返回的名称作为配置名称
-                        profile_name = fox.GetProfileName();
+                        profile_name = frmOfflineCfg.GetProfileName();
 
                         // Only NFC v2 starts an offline save. In other modes the dialog is still
                         // shown and profile_name is stored, but nothing is written.
@@ -900,7 +900,6 @@ namespace WindowsFormsApplication_TalraVio
                     // Power for new logics
                     if (frmAgi.GetMultMode())
                     {
-                        AgiPower = 0;
                         // Power in watts, with voltages in 0.1 V steps (220 is 22 V) and current
                         // in mA. For example, 1400 mA × 540 (54.0 V) = 756000, and 756000 / 10000
                         // = 75 W. The integer division truncates, so 800.9 W becomes 800 and
@@ -919,7 +918,6 @@ namespace WindowsFormsApplication_TalraVio
                         // Without power transfer mode, every enabled channel counts toward the
                         // total before the single division by 10000. CH2 always counts. CH3 and
                         // CH4 count only when GetSubEnaSta reports them enabled.
-                        AgiPower = 0;
                         AgiPower = iout_set * vmax_set_ch1;
                         AgiPower = AgiPower + (iout_set_ch2_sd1 * vmax_set_ch2);
                         if (frmAgi.GetSubEnaSta(2))

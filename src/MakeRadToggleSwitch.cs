@@ -278,22 +278,21 @@ namespace WindowsFormsApplication_TalraVio
             }
 
             int diameter = radius * 2;
-            int actualRadius = Math.Min(diameter, rect.Width);
-            actualRadius = Math.Min(diameter, rect.Height);
+            int arcDiameter = Math.Min(diameter, rect.Height);
 
             // The corner arcs use a square whose side is the clamped diameter. With the defaults
             // that is min(24, 19) = 19, so the track ends are full half-circles.
-            Rectangle arcRect = new Rectangle(rect.Location, new Size(actualRadius, actualRadius));
+            Rectangle arcRect = new Rectangle(rect.Location, new Size(arcDiameter, arcDiameter));
 
             // 左上角
             path.AddArc(arcRect, 180, 90);
 
             // 右上角
-            arcRect.X = rect.Right - actualRadius;
+            arcRect.X = rect.Right - arcDiameter;
             path.AddArc(arcRect, 270, 90);
 
             // 右下角
-            arcRect.Y = rect.Bottom - actualRadius;
+            arcRect.Y = rect.Bottom - arcDiameter;
             path.AddArc(arcRect, 0, 90);
 
             // 左下角

@@ -438,7 +438,6 @@ namespace WindowsFormsApplication_TalraVio
         }
         private void DrawCursor(Graphics g)
         {
-            string displayText = showPlaceholder ? placeholderText : text;
             int cursorX;
             if (string.IsNullOrEmpty(text) && !showPlaceholder)
             {
@@ -467,8 +466,6 @@ namespace WindowsFormsApplication_TalraVio
         /// </summary>
         private int CalculateCursorPosition(Graphics g)
         {
-            int regionPadding = 5;
-            int borderInset = this.borderWidth;
             if (string.IsNullOrEmpty(text) || selectionStart == 0)
             {
                 return GetTextStartPosition(g);

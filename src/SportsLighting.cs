@@ -171,21 +171,21 @@ namespace WindowsFormsApplication_TalraVio {
 
             // All four channels are re-centred on every call, whatever the index, including an
             // index outside 1 to 4.
-            int left = label_CH1.Left + label_CH1.Width / 2;
-            dmx_Iout_Range_sub_1.Left = left - dmx_Iout_Range_sub_1.Width / 2;
-            Iout_set_sub_1.Left = left - Iout_set_sub_1.Width / 2;
+            int middle = label_CH1.Left + label_CH1.Width / 2;
+            dmx_Iout_Range_sub_1.Left = middle - dmx_Iout_Range_sub_1.Width / 2;
+            Iout_set_sub_1.Left = middle - Iout_set_sub_1.Width / 2;
 
-            left = label_CH2.Left + label_CH2.Width / 2;
-            dmx_Iout_Range_sub_2.Left = left - dmx_Iout_Range_sub_2.Width / 2;
-            Iout_set_sub_2.Left = left - Iout_set_sub_2.Width / 2;
+            middle = label_CH2.Left + label_CH2.Width / 2;
+            dmx_Iout_Range_sub_2.Left = middle - dmx_Iout_Range_sub_2.Width / 2;
+            Iout_set_sub_2.Left = middle - Iout_set_sub_2.Width / 2;
 
-            left = label_CH3.Left + label_CH3.Width / 2;
-            dmx_Iout_Range_sub_3.Left = left - dmx_Iout_Range_sub_3.Width / 2;
-            Iout_set_sub_3.Left = left - Iout_set_sub_3.Width / 2;
+            middle = label_CH3.Left + label_CH3.Width / 2;
+            dmx_Iout_Range_sub_3.Left = middle - dmx_Iout_Range_sub_3.Width / 2;
+            Iout_set_sub_3.Left = middle - Iout_set_sub_3.Width / 2;
 
-            left = label_CH4.Left + label_CH4.Width / 2;
-            dmx_Iout_Range_sub_4.Left = left - dmx_Iout_Range_sub_4.Width / 2;
-            Iout_set_sub_4.Left = left - Iout_set_sub_4.Width / 2;
+            middle = label_CH4.Left + label_CH4.Width / 2;
+            dmx_Iout_Range_sub_4.Left = middle - dmx_Iout_Range_sub_4.Width / 2;
+            Iout_set_sub_4.Left = middle - Iout_set_sub_4.Width / 2;
         }
 
         public void SetSubEnaSta(byte val) { ch_qua.Text = val.ToString(); }
@@ -250,37 +250,37 @@ namespace WindowsFormsApplication_TalraVio {
             if (driverModel.Contains("BLD-1K1")) { Pwr_Rate = 250; }
             if ((uiIout > 0) && (Pwr_Rate != 0))
             {
-                double vomin;
+                double round;
                 // Currents below IoCCmin are computed as if at IoCCmin, so Vomax stops rising
                 // there. Example with "210 - 3000 mA" and 1050 set: IoCCmin arrives as 2100, so
                 // Vomax = 250000 / 2100 = 119.05, giving 119.
                 if (uiIout >= IoCCmin)
                 {
-                    vomin = Pwr_Rate * 1000;
-                    vomin = vomin / uiIout;
-                    VoCCmax = (uint)vomin;
+                    round = Pwr_Rate * 1000;
+                    round = round / uiIout;
+                    VoCCmax = (uint)round;
                     // The fraction is rounded up only above 0.4, so 238.095 gives 238 and 2.45
                     // gives 3.
-                    if ((vomin - VoCCmax) > 0.4) VoCCmax++;
+                    if ((round - VoCCmax) > 0.4) VoCCmax++;
 
                     // Vomin is 0.6 × rating / IoCCmax and does not depend on the set current.
                     // Example: 150000 / 3000 = 50, so the channel reads "50-119 Vdc".
-                    vomin = Pwr_Rate * 100 * 6;
-                    vomin = vomin / IoCCmax;
-                    VoCCmin = (uint)vomin;
-                    if ((vomin - VoCCmin) > 0.4) VoCCmin++;
+                    round = Pwr_Rate * 100 * 6;
+                    round = round / IoCCmax;
+                    VoCCmin = (uint)round;
+                    if ((round - VoCCmin) > 0.4) VoCCmin++;
                 }
                 else
                 {
-                    vomin = (Pwr_Rate)*1000;
-                    vomin = vomin / IoCCmin;
-                    VoCCmax = (uint)vomin;
-                    if ((vomin - VoCCmax) > 0.4) VoCCmax++;
+                    round = (Pwr_Rate)*1000;
+                    round = round / IoCCmin;
+                    VoCCmax = (uint)round;
+                    if ((round - VoCCmax) > 0.4) VoCCmax++;
 
-                    vomin = Pwr_Rate * 100 * 6;
-                    vomin = vomin / IoCCmax;
-                    VoCCmin = (uint)vomin;
-                    if ((vomin - VoCCmin) > 0.4) VoCCmin++;
+                    round = Pwr_Rate * 100 * 6;
+                    round = round / IoCCmax;
+                    VoCCmin = (uint)round;
+                    if ((round - VoCCmin) > 0.4) VoCCmin++;
                 }
             }
             Vomin = VoCCmin;
@@ -328,10 +328,10 @@ namespace WindowsFormsApplication_TalraVio {
 
                 // AutoSize labels change width when their text changes, so they are re-centred
                 // under the channel header after every update.
-                int left = label_CH1.Left + label_CH1.Width / 2;
-                dmx_Iout_Range_sub_1.Left = left - dmx_Iout_Range_sub_1.Width / 2;
-                Iout_set_sub_1.Left = left - Iout_set_sub_1.Width / 2;
-                lab_DMX_MaxP_sub_1.Left = left - lab_DMX_MaxP_sub_1.Width / 2;
+                int middle = label_CH1.Left + label_CH1.Width / 2;
+                dmx_Iout_Range_sub_1.Left = middle - dmx_Iout_Range_sub_1.Width / 2;
+                Iout_set_sub_1.Left = middle - Iout_set_sub_1.Width / 2;
+                lab_DMX_MaxP_sub_1.Left = middle - lab_DMX_MaxP_sub_1.Width / 2;
             }
 
             if (index == 2)
@@ -355,10 +355,10 @@ namespace WindowsFormsApplication_TalraVio {
                 Iout_set_sub_2.Text = sv2 + "-" + sv1 + " Vdc";
                 lab_DMX_MaxP_sub_2.Text = sp1 + " Watt";
 
-                int left = label_CH2.Left + label_CH2.Width / 2;
-                dmx_Iout_Range_sub_2.Left = left - dmx_Iout_Range_sub_2.Width / 2;
-                Iout_set_sub_2.Left = left - Iout_set_sub_2.Width / 2;
-                lab_DMX_MaxP_sub_2.Left = left - lab_DMX_MaxP_sub_2.Width / 2;
+                int middle = label_CH2.Left + label_CH2.Width / 2;
+                dmx_Iout_Range_sub_2.Left = middle - dmx_Iout_Range_sub_2.Width / 2;
+                Iout_set_sub_2.Left = middle - Iout_set_sub_2.Width / 2;
+                lab_DMX_MaxP_sub_2.Left = middle - lab_DMX_MaxP_sub_2.Width / 2;
             }
 
             if (index == 3)
@@ -381,10 +381,10 @@ namespace WindowsFormsApplication_TalraVio {
                 Iout_set_sub_3.Text = sv2 + "-" + sv1 + " Vdc";
                 lab_DMX_MaxP_sub_3.Text = sp1 + " Watt";
 
-                int left = label_CH3.Left + label_CH3.Width / 2;
-                dmx_Iout_Range_sub_3.Left = left - dmx_Iout_Range_sub_3.Width / 2;
-                Iout_set_sub_3.Left = left - Iout_set_sub_3.Width / 2;
-                lab_DMX_MaxP_sub_3.Left = left - lab_DMX_MaxP_sub_3.Width / 2;
+                int middle = label_CH3.Left + label_CH3.Width / 2;
+                dmx_Iout_Range_sub_3.Left = middle - dmx_Iout_Range_sub_3.Width / 2;
+                Iout_set_sub_3.Left = middle - Iout_set_sub_3.Width / 2;
+                lab_DMX_MaxP_sub_3.Left = middle - lab_DMX_MaxP_sub_3.Width / 2;
             }
 
             if (index == 4)
@@ -407,10 +407,10 @@ namespace WindowsFormsApplication_TalraVio {
                 Iout_set_sub_4.Text = sv2 + "-" + sv1 + " Vdc";
                 lab_DMX_MaxP_sub_4.Text = sp1 + " Watt";
 
-                int left = label_CH4.Left + label_CH4.Width / 2;
-                dmx_Iout_Range_sub_4.Left = left - dmx_Iout_Range_sub_4.Width / 2;
-                Iout_set_sub_4.Left = left - Iout_set_sub_4.Width / 2;
-                lab_DMX_MaxP_sub_4.Left = left - lab_DMX_MaxP_sub_4.Width / 2;
+                int middle = label_CH4.Left + label_CH4.Width / 2;
+                dmx_Iout_Range_sub_4.Left = middle - dmx_Iout_Range_sub_4.Width / 2;
+                Iout_set_sub_4.Left = middle - Iout_set_sub_4.Width / 2;
+                lab_DMX_MaxP_sub_4.Left = middle - lab_DMX_MaxP_sub_4.Width / 2;
             }
         }
 
