@@ -591,8 +591,8 @@ namespace WindowsFormsApplication_TalraVio
                 }
 
                 double lowLevel = frmHome.GetDimOff_L();
-                // Levels go to the device as hundredths rounded to an integer, so 1.5 is sent as 150,
-                // low byte first.
+                // Levels go to the device as hundredths rounded to an integer, so 1.5 is sent as
+                // 150, low byte first.
                 lowLevel *= 100;
                 uint temp_ll = (uint)Math.Round(lowLevel);
 
