@@ -37,8 +37,8 @@ namespace WindowsFormsApplication_TalraVio
                 bInform_NFC_Write_Stop = true;
             }
             // State 0 matches none of the branches below, so the timer is not restarted and the
-            // sequence ends. A completed run also ends this way, because step 26 raises the stop
-            // flag.
+            // sequence ends. A completed run ends in step 26 itself, which sets state 0 and does
+            // not restart the timer.
             if (bInform_NFC_Write_Stop)
             {
                 bStatus_NFC_Write_In_Process = 0;
