@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the program if needed and starts it under Mono from its output folder
-# (under Xvfb when no display is set).
+# (under Xvfb and Openbox when no display is set).
 set -eu
 cd "$(dirname "$0")"
 . ./setup.sh

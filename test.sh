@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs what is missing, builds the program, the stand-ins and the tests, runs the tests
-# under Mono (and Xvfb when there is no display). Last line: "N passed, N failed".
+# under Mono (and Xvfb with Openbox when there is no display). Last line: "N passed, N failed".
 set -eu
 cd "$(dirname "$0")"
 . ./setup.sh

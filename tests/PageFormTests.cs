@@ -49,6 +49,15 @@ namespace Tests
             tmr.SetPwrOnTime(9.5m);
             Assert.Equal(20, tmr.GetMidNight());
             Assert.Equal(19, tmr.GetPwrOnTime());
+            // The midnight list opens active, so a click elsewhere (the page's window taking focus) closes it.
+            var host = (Form)tmr.TopLevelControl;
+            host.Show(); tmr.Show();
+            Ui.Call(Ui.Find(tmr, "MidNight_Set"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 5, 0));
+            var list = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "DropDownForm");
+            Assert.True(Ui.WaitFor(() => Form.ActiveForm == list), "list not active");
+            host.Activate();
+            Assert.True(Ui.WaitFor(() => list.IsDisposed), "list still open");
+            host.Dispose();
         }
 
         [Fact]

@@ -650,6 +650,9 @@ namespace WindowsFormsApplication_TalraVio.CustomControls
             };
 
             _dropDownForm.Show(this);
+            // The form shows without activation and its constructor runs before it is shown, so
+            // it is activated here: the list takes the keys and losing focus closes it.
+            _dropDownForm.Activate();
             // DropDown is raised after Show, so handlers see the list already open.
             OnDropDown(EventArgs.Empty);
         }
